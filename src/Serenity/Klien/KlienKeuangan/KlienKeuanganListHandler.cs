@@ -1,0 +1,35 @@
+using System;
+using Serenity;
+using Serenity.Abstractions;
+using Serenity.ComponentModel;
+using Serenity.Data;
+using Serenity.Services;
+using Serenity.Reporting;
+using System.Data;
+using MyRow = Serenity.Klien.KlienKeuangan.KlienKeuanganRow;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Serenity.Klien.KlienKeuangan
+{
+    public class KlienKeuanganListHandler : ListRequestHandler<MyRow, ListRequest, ListResponse<MyRow>>, IKlienKeuanganListHandler
+    {
+        private static MyRow.RowFields fld { get { return MyRow.Fields; } }
+        private IUserRetrieveService UserRetriever { get; }
+        
+        public KlienKeuanganListHandler(IRequestContext context, IUserRetrieveService userRetriever)
+            : base(context)
+        {
+            this.UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
+        }
+
+        protected override void ApplyFilters(SqlQuery query)
+        {
+            
+            base.ApplyFilters(query);
+
+            var usr = this.User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
+
+            query.Where(fld.TenantId == usr.TenantId);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using SerenityInduk;
+using SerenityInduk.Administration;
+using System;
+
+namespace Serenity.LembarKerja
+{
+    using Serenity;
+    using Serenity.Abstractions;
+    using Serenity.Data;
+    using Serenity.Services;
+    using MyRow = KasBankRow;
+
+    public class KasBankDeleteHandler : DeleteRequestHandler<MyRow>, IKasBankDeleteHandler
+    {
+        public KasBankDeleteHandler(IRequestContext context)
+            : base(context)
+        {
+        }
+
+        public KasBankDeleteHandler(IRequestContext context, IUserRetrieveService userRetriever)
+            : base(context)
+        {
+            UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
+        }
+
+        private IUserRetrieveService UserRetriever { get; }
+
+        private static MyRow.RowFields fld => MyRow.Fields;
+
+        protected override void PrepareQuery(SqlQuery query)
+        {
+            base.PrepareQuery(query);
+
+            var pUser = User.GetUserDefinition<UserDefinition>(UserRetriever);
+
+            query.Where(fld.TenantId == pUser.TenantId);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Serenity.Data;
+using Serenity.Services;
+using System.Data;
+using Serenity.Abstractions;
+using SerenityInduk;
+using System;
+
+namespace Serenity.LembarKerja
+{
+    public class LayananLkRetrieveHandler : RetrieveRequestHandler<LayananLkRow>, ILayananLkRetrieveHandler
+    {
+        private IUserRetrieveService UserRetriever { get; }
+        private static LayananLkRow.RowFields fld { get { return LayananLkRow.Fields; }}
+        public LayananLkRetrieveHandler(IRequestContext context, IUserRetrieveService userRetriever)
+            : base(context)
+        {
+            UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
+        }
+
+        protected override void PrepareQuery(SqlQuery query)
+        {
+            base.PrepareQuery(query);
+            var user = User.GetUserDefinition<UserDefinition>(UserRetriever);
+
+            query.Where(fld.TenantId == user.TenantId);
+        }
+    }
+}

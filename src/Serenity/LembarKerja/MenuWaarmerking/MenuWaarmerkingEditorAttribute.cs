@@ -1,0 +1,18 @@
+namespace Serenity.LembarKerja.MenuWaarmerking
+{
+    /// <summary>
+    /// Ties a property to the client-side editor registered under this exact name.
+    /// </summary>
+    public class MenuWaarmerkingEditorAttribute : ComponentModel.CustomEditorAttribute
+    {
+        /// <summary>
+        /// Key must match the base constructor string and the client class name.
+        /// </summary>
+        public const string Key = "Serenity.LembarKerja.MenuWaarmerking.MenuWaarmerkingEditor";
+
+        public MenuWaarmerkingEditorAttribute()
+            : base("Serenity.LembarKerja.MenuWaarmerking.MenuWaarmerkingEditor")
+        {
+        }
+    }
+}

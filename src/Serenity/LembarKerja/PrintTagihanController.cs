@@ -1,0 +1,68 @@
+using Serenity;
+using Serenity.Abstractions;
+using Serenity.Data;
+using Serenity.ProfileNotaris;
+using Serenity.Web.Modules.eNotaris.KertasEnum;
+using System;
+using System.Data.Common;
+using System.IO;
+using FastReport.Data;
+using FastReport.Export.PdfSimple;
+using FastReport.Utils;
+using FastReport.Web;
+using MySql.Data.MySqlClient;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Serenity.LembarKerja
+{
+    [Route("LembarKerja/Print/Tagihan/[action]")]
+    [SerenityInduk.Membership.Pages.LoginLimit]
+    public class PrintTagihanController : Controller
+    {
+        [HttpGet]
+        public ActionResult A4Portait([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, string IdLk, string No, string TenantId)
+        {
+            WebReport wr = new WebReport();
+
+            RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
+            using (var connection = sqlConnections.NewFor<ProfileNotarisRow>())
+            {
+                var profile = connection.ById<ProfileNotarisRow>(TenantId);
+                if(profile.KertasTagihan == KertasEnum.Portrait)
+                {
+                    if (profile.MKertasTagihan == ModelKertasEnum.ModelPortrait)
+                    {
+                        wr.Report.Load(Path.Combine(@"/eNotaris/TemplateReport/", "TagihanA4Portait.frx"));
+                    }else if(profile.MKertasTagihan == ModelKertasEnum.ModelLandscape)
+                    {
+                        wr.Report.Load(Path.Combine(@"/eNotaris/TemplateReport/", "TagihanA4Landscape.frx"));
+                    }
+                }else if(profile.KertasTagihan == KertasEnum.Landscape)
+                {
+                    if (profile.MKertasTagihan == ModelKertasEnum.ModelPortrait)
+                    {
+                        wr.Report.Load(Path.Combine(@"/eNotaris/TemplateReport/", "TagihanA5Portait.frx"));
+                    }
+                    else if (profile.MKertasTagihan == ModelKertasEnum.ModelLandscape)
+                    {
+                        wr.Report.Load(Path.Combine(@"/eNotaris/TemplateReport/", "TagihanA5Landscape.frx"));
+                    }
+                }
+            }
+            wr.Report.Dictionary.Connections[0].ConnectionString = sqlConnections.TryGetConnectionString("eNotaris").ConnectionString;
+            wr.Report.SetParameterValue("IdLk", int.Parse(IdLk));
+            wr.Report.Prepare();
+
+            using (var stream = new MemoryStream())
+            {
+                PDFSimpleExport pdfExport = new PDFSimpleExport();
+                pdfExport.Export(wr.Report, stream);
+                stream.Flush();
+                return File(stream.ToArray(), "application/pdf",
+                    Path.GetFileNameWithoutExtension("RekapTagihan_" + No + '_' + DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
+            }
+
+        }
+    }
+}
