@@ -50,11 +50,12 @@ namespace Serenity.Klien
             }
 
 
-            // Only Id and NmLembaga are selected, matching IdField and TextField.
+            // Id and NmLembaga match IdField and TextField; JenisLembaga is the forms' cascade field.
             query
                 .Distinct(true)
                 .Select(fld.Id)
                 .Select(fld.NmLembaga)
+                .Select(fld.JenisLembaga)
             ;
         }
     }

@@ -43,7 +43,7 @@ namespace Serenity.LembarKerja
             // The tenant is read from the current user's own row. int.Parse throws if the
             // identifier is not numeric, and itUser[0] throws if no row matches.
             using (var userConnection = sqlConnections.NewFor<Administrations.UserRow>())
-                itUser = userConnection.List(u.UserId == int.Parse(User.GetIdentifier()));
+                itUser = userConnection.List<Administrations.UserRow>(u.UserId == int.Parse(User.GetIdentifier()));
             var tenantId = int.Parse(itUser[0].TenantId.ToString());
             var kli = KlienRow.Fields;
             var users = Administrations.UserRow.Fields;
@@ -80,24 +80,24 @@ namespace Serenity.LembarKerja
                          // Status codes used here are 0 draft, 1 waiting, 2 active, 3 done and 4
                          // cancelled. TotalOrder ignores status, so it also counts any other
                          // codes.
-                         StatusModel.OrderAktif = connection.Count(lk.Where(
+                         StatusModel.OrderAktif = connection.Count<LembarKerjaRow>((
                                  ((lk.Status == 2) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderSelesai = connection.Count(lk.Where(
+                         StatusModel.OrderSelesai = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 3) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
-                         StatusModel.TotalOrder = connection.Count(lk.Where(
+                         StatusModel.TotalOrder = connection.Count<LembarKerjaRow>((
                              ((lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderMenunggu = connection.Count(lk.Where(
+                         StatusModel.OrderMenunggu = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 1) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderBatal = connection.Count(lk.Where(
+                         StatusModel.OrderBatal = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 4) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderDraft = connection.Count(lk.Where(
+                         StatusModel.OrderDraft = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 0) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          // Only five rows are kept for display. The query still loads every
                          // matching row before Take(5).
-                         StatusModel.arrLembarKerjaAktif = connection.List(lk.Where(
+                         StatusModel.arrLembarKerjaAktif = connection.List<LembarKerjaRow>((
                              ((lk.Status == 2) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
-                         StatusModel.arrLembarKerjaMenunggu = connection.List(lk.Where(
+                         StatusModel.arrLembarKerjaMenunggu = connection.List<LembarKerjaRow>((
                              ((lk.Status == 1) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
 
@@ -117,22 +117,22 @@ namespace Serenity.LembarKerja
                      {
                          // The end date is moved one day later. This lets orders timed during the
                          // chosen last day still fall inside the <= bound.
-                         StatusModel.OrderAktif = connection.Count(lk.Where(
+                         StatusModel.OrderAktif = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 2) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderSelesai = connection.Count(lk.Where(
+                         StatusModel.OrderSelesai = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 3) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.TotalOrder = connection.Count(lk.Where(
+                         StatusModel.TotalOrder = connection.Count<LembarKerjaRow>((
                              ((lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderMenunggu = connection.Count(lk.Where(
+                         StatusModel.OrderMenunggu = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 1) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderBatal = connection.Count(lk.Where(
+                         StatusModel.OrderBatal = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 4) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.OrderDraft = connection.Count(lk.Where(
+                         StatusModel.OrderDraft = connection.Count<LembarKerjaRow>((
                              ((lk.Status == 0) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
-                         StatusModel.arrLembarKerjaAktif = connection.List(lk.Where(
+                         StatusModel.arrLembarKerjaAktif = connection.List<LembarKerjaRow>((
                              ((lk.Status == 2) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
-                         StatusModel.arrLembarKerjaMenunggu = connection.List(lk.Where(
+                         StatusModel.arrLembarKerjaMenunggu = connection.List<LembarKerjaRow>((
                              ((lk.Status == 1) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
 
@@ -150,11 +150,11 @@ namespace Serenity.LembarKerja
                  {
                      // Users and clients are listed for the whole tenant and ignore the date
                      // range.
-                     StatusModel.arrUser = connection.List(users.Where(users.TenantId == tenantId));
+                     StatusModel.arrUser = connection.List<Administrations.UserRow>(users.TenantId == tenantId);
                  }
                  using (var connection = sqlConnections.NewFor<KlienRow>())
                  {
-                     StatusModel.arrKlien = connection.List(kli.Where(kli.TenantId == tenantId));
+                     StatusModel.arrKlien = connection.List<KlienRow>(kli.TenantId == tenantId);
                  }
                  using (var connection = sqlConnections.NewFor<LogNoteRow>())
                  {
@@ -167,14 +167,14 @@ namespace Serenity.LembarKerja
                          DateTime tglTo = tglh.AddDays(-1);
                          // Only notes of type "log" are shown. At most ten rows are returned,
                          // ordered newest first by Tgl.
-                         StatusModel.arrLogNote = connection.List(l.Where(
+                         StatusModel.arrLogNote = connection.List<LogNoteRow>((
                             ((l.Type == "log") && (l.Tgl >= tglFrom) && (l.Tgl <= tglTo)) && (l.TenantId == tenantId))).Take(10).OrderByDescending(l=>l.Tgl).ToList();
                      }
                      else
                      {
                          // The custom range uses the same one-day extension as the work-order
                          // queries above.
-                         StatusModel.arrLogNote = connection.List(l.Where(
+                         StatusModel.arrLogNote = connection.List<LogNoteRow>((
                             ((l.Type == "log") && (l.Tgl >= DateTime.Parse(tglMulai)) && (l.Tgl <= DateTime.Parse(tglBerakhir).AddDays(1))) && (l.TenantId == tenantId))).Take(10).OrderByDescending(l => l.Tgl).ToList();
                      }
                  }

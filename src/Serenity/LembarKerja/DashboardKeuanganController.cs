@@ -10,12 +10,10 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using MyRow = Serenity.LembarKerja.FieldsManFirstRow;
-using MyRepository = Serenity.LembarKerja.FieldsManFirstRepository;
+using Dk = Serenity.Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum;
 
 using Serenity;
 using System.Data;
-using Microsoft.Data.SqlClient;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Html;
 
@@ -102,7 +100,7 @@ namespace Serenity.LembarKerja
                                 m.Bayar = m.Bayar + int.Parse(orow.Jmlh);
                             }
 
-                            var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.Hutang & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
+                            var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
                             m.HapusHutang = 0;
                             foreach (var orow in moHapusHutang)
                             {
@@ -114,7 +112,7 @@ namespace Serenity.LembarKerja
                             m.Sisa = m.Tagihan - m.Bayar - m.HapusHutang;
                             m.TotalTagihan = connection.Count<KeuanganRow>(o.Dk == Dk.Tagihan & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
                             m.TotalBayar = connection.Count<KeuanganRow>(o.Dk == Dk.Bayar & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
-                            m.TotalHutang = connection.Count<KeuanganRow>(o.Dk == Dk.Hutang & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
+                            m.TotalHutang = connection.Count<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
                             // Counts are taken by separate queries from the sums above, so a row
                             // written in between can make them disagree.
                             m.TotalSeluruh = m.TotalTagihan + m.TotalBayar + m.TotalHutang;
@@ -162,7 +160,7 @@ namespace Serenity.LembarKerja
                                 m.Bayar = m.Bayar + int.Parse(orow.Jmlh);
                             }
 
-                            var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.Hutang & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
+                            var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
                             m.HapusHutang = 0;
                             foreach (var orow in moHapusHutang)
                             {
@@ -172,7 +170,7 @@ namespace Serenity.LembarKerja
                             m.Sisa = m.Tagihan - m.Bayar - m.HapusHutang;
                             m.TotalTagihan = connection.Count<KeuanganRow>(o.Dk == Dk.Tagihan & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
                             m.TotalBayar = connection.Count<KeuanganRow>(o.Dk == Dk.Bayar & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
-                            m.TotalHutang = connection.Count<KeuanganRow>(o.Dk == Dk.Hutang & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
+                            m.TotalHutang = connection.Count<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
                             m.TotalSeluruh = m.TotalTagihan + m.TotalBayar + m.TotalHutang;
 
                             var list = connection.List<KeuanganRow>(o.Dk == Dk.Bayar & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);

@@ -50,9 +50,9 @@ namespace Serenity.LembarKerja
         /// Int32, so assigning null throws rather than clearing the field.
         /// </summary>
         [DisplayName("Tipe Akta"), NotNull, LookupInclude, QuickFilter]
-        public MenuAktaEnum.MenuAktaEnum? TypeAkta
+        public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum? TypeAkta
         {
-            get { return (MenuAktaEnum.MenuAktaEnum?)fields.TypeAkta[this]; }
+            get { return (Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum?)fields.TypeAkta[this]; }
             set { fields.TypeAkta[this] = (Int32)value; }
         }
 

@@ -45,6 +45,7 @@ namespace Serenity.LembarKerja
                 // Only deed types of the caller's tenant are returned, with duplicates removed.
                 query.Select(fld.Id)
                 .Select(fld.NmAkta)
+                .Select(fld.TypeAkta)
                 .Where(fld.TenantId == TenantId)
                     .Distinct(true);
             }

@@ -8,11 +8,8 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using MyRow = Serenity.LembarKerja.FieldsManFirstRow;
-using MyRepository = Serenity.LembarKerja.FieldsManFirstRepository;
 
 using Serenity;
-using Microsoft.Data.SqlClient;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Html;
 

@@ -2,7 +2,6 @@ using MySql.Data.MySqlClient;
 using Serenity;
 using Serenity.Abstractions;
 using Serenity.Data;
-using Serenity.ENotaris;
 using Serenity.Extensions;
 using SerenityInduk;
 using System.Data;

@@ -410,7 +410,7 @@ namespace Serenity.LembarKerja
         /// This is the only detail list without NotMapped. IncludeColumns brings Nama into the
         /// detail rows that are loaded with it.
         /// </summary>
-        [DisplayName("Progress List"), MasterDetailRelation(foreignKey:nameof(LembarkerjaProgressRow.IdLK), IncludeColumns = "Nama"), LembarKerjaProgressEditor]
+        [DisplayName("Progress List"), MasterDetailRelation(foreignKey:nameof(LembarkerjaProgressRow.IdLk), IncludeColumns = "Nama"), LembarKerjaProgressEditor]
         public List<LembarkerjaProgressRow> FormProgressLK
         {
             get { return fields.FormProgressLK[this]; }
@@ -424,7 +424,7 @@ namespace Serenity.LembarKerja
         /// FormLegalisasi 4 and FormWaarmerking 5. Two lists given the same value would load and
         /// save the same detail rows under two editors.
         /// </summary>
-        [DisplayName("Akta PPAT"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK), 
+        [DisplayName("Akta PPAT"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk), 
             FilterField = nameof(MenuAktaRow.TypeAkta),
             FilterValue = 0), NotMapped]
         public List<MenuAktaRow> FormAktaPPAT
@@ -433,7 +433,7 @@ namespace Serenity.LembarKerja
             set { fields.FormAktaPPAT[this] = value; }
         }
 
-        [DisplayName("Akta Notaris"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK),
+        [DisplayName("Akta Notaris"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk),
             FilterField = nameof(MenuAktaRow.TypeAkta),
             FilterValue = 2), NotMapped]
         public List<MenuAktaRow> FormNotaris
@@ -446,14 +446,14 @@ namespace Serenity.LembarKerja
         /// Proses, Pajak, SuratKeluar, Keuangan and Dokumen rows join on IdLK with no filter, so
         /// every row of those tables with this IdLK belongs to this work order.
         /// </summary>
-        [DisplayName("Proses Lainnya"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuProses.MenuProsesRow.IdLK)), NotMapped]
+        [DisplayName("Proses Lainnya"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuProses.MenuProsesRow.IdLk)), NotMapped]
         public List<Serenity.LembarKerja.MenuProses.MenuProsesRow> FormProses
         {
             get { return fields.FormProses[this]; }
             set { fields.FormProses[this] = value; }
         }
 
-        [DisplayName("Notaris Lain"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK),
+        [DisplayName("Notaris Lain"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk),
             FilterField = nameof(MenuAktaRow.TypeAkta),
             FilterValue = 3), NotMapped]
         public List<MenuAktaRow> FormNotarisLain
@@ -462,7 +462,7 @@ namespace Serenity.LembarKerja
             set { fields.FormNotarisLain[this] = value; }
         }
 
-        [DisplayName("PPAT Luar Wilayah"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK),
+        [DisplayName("PPAT Luar Wilayah"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk),
             FilterField = nameof(MenuAktaRow.TypeAkta),
             FilterValue = 1), NotMapped]
         public List<MenuAktaRow> FormPpatLuarWilayah
@@ -471,7 +471,7 @@ namespace Serenity.LembarKerja
             set { fields.FormPpatLuarWilayah[this] = value; }
         }
 
-        [DisplayName("Waarmerking"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK),
+        [DisplayName("Waarmerking"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk),
            FilterField = nameof(MenuAktaRow.TypeAkta),
            FilterValue = 5), NotMapped]
         public List<MenuAktaRow> FormWaarmerking
@@ -480,7 +480,7 @@ namespace Serenity.LembarKerja
             set { fields.FormWaarmerking[this] = value; }
         }
 
-        [DisplayName("Legalisasi"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLK),
+        [DisplayName("Legalisasi"), MasterDetailRelation(foreignKey: nameof(MenuAktaRow.IdLk),
         FilterField = nameof(MenuAktaRow.TypeAkta),
         FilterValue = 4), NotMapped]
         public List<MenuAktaRow> FormLegalisasi
@@ -489,28 +489,28 @@ namespace Serenity.LembarKerja
             set { fields.FormLegalisasi[this] = value; }
         }
 
-        [DisplayName("Pajak Titipan"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuPajak.MenuPajakRow.IdLK)), NotMapped]
+        [DisplayName("Pajak Titipan"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuPajak.MenuPajakRow.IdLk)), NotMapped]
         public List<Serenity.LembarKerja.MenuPajak.MenuPajakRow> FormPajak
         {
             get { return fields.FormPajak[this]; }
             set { fields.FormPajak[this] = value; }
         }
 
-        [DisplayName("Surat Keluar"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuSuratKeluar.MenuSuratKeluarRow.IdLK)), NotMapped]
+        [DisplayName("Surat Keluar"), MasterDetailRelation(foreignKey: nameof(Serenity.LembarKerja.MenuSuratKeluar.MenuSuratKeluarRow.IdLk)), NotMapped]
         public List<Serenity.LembarKerja.MenuSuratKeluar.MenuSuratKeluarRow> FormSuratKeluar
         {
             get { return fields.FormSuratKeluar[this]; }
             set { fields.FormSuratKeluar[this] = value; }
         }
 
-        [DisplayName("Keuangan"), MasterDetailRelation(foreignKey: nameof(KeuanganRow.IdLK)), NotMapped]
+        [DisplayName("Keuangan"), MasterDetailRelation(foreignKey: nameof(KeuanganRow.IdLk)), NotMapped]
         public List<KeuanganRow> FormKeuangan
         {
             get { return fields.FormKeuangan[this]; }
             set { fields.FormKeuangan[this] = value; }
         }
 
-        [DisplayName("Kelengkapan Dokumen"), MasterDetailRelation(foreignKey: nameof(KelengkapanDokumen.KelengkapanDokumenRow.IdLK)), NotMapped]
+        [DisplayName("Kelengkapan Dokumen"), MasterDetailRelation(foreignKey: nameof(KelengkapanDokumen.KelengkapanDokumenRow.IdLk)), NotMapped]
         public List<KelengkapanDokumen.KelengkapanDokumenRow> FormDokumen
         {
             get { return fields.FormDokumen[this]; }

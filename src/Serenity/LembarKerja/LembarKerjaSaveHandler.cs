@@ -3,7 +3,6 @@ using Serenity.Services;
 using MySql.Data.MySqlClient;
 using Serenity;
 using Serenity.Abstractions;
-using Serenity.ENotaris;
 using Serenity.Extensions;
 using Serenity.LembarKerja;
 using Serenity.Web.Modules.eNotaris.StatusLKEnum;

@@ -1,6 +1,5 @@
 using Serenity;
 using Microsoft.AspNetCore.Mvc;
-using Serenity.ENotaris;
 using Serenity.Web;
 using Microsoft.AspNetCore.Hosting;
 

@@ -52,6 +52,7 @@ namespace Serenity.LembarKerja
                 // Distinct removes duplicate rows that the joined query may produce.
                 query.Select(fld.UserId)
                 .Select(fld.Username)
+                .Select(fld.DisplayName)
                 .Where(fld.TenantId==TenantId)
                     .Distinct(true);
             }

@@ -8,7 +8,6 @@ using Serenity;
 using Serenity.Data;
 using Serenity.Extensibility;
 using Serenity.Services;
-using SerenityInduk.Common.Types;
 using System;
 
 public class TasksSaveHandler : SaveRequestHandler<TasksRow>, ITasksSaveHandler

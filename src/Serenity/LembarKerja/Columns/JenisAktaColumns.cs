@@ -18,7 +18,7 @@ namespace Serenity.LembarKerja.Columns
 
 
         [Width(196), EditLink]
-        public Serenity.eNotaris.TypeAktaEnum TypeAkta { get; set; }
+        public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum TypeAkta { get; set; }
 
         [Width(275), EditLink]
         public String NmAkta { get; set; }

@@ -10,7 +10,7 @@ namespace Serenity.LembarKerja.Columns
     /// Grid columns for income and expense entries. With CheckNames on, every property name here
     /// has to match a field on KeuanganRow, so renaming a row field means renaming it here too.
     /// </summary>
-    [ColumnsScript("ENotaris.Keuangan1"), BasedOnRow(typeof(eNotaris.KeuanganRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.Keuangan1"), BasedOnRow(typeof(KeuanganRow), CheckNames = true)]
     public class KeuanganColumns
     {
         
@@ -26,7 +26,7 @@ namespace Serenity.LembarKerja.Columns
         public DateTime Tgl { get; set; }
 
         [QuickFilter(true), Width(157)]
-        public eNotaris.DkEnum Dk { get; set; }
+        public Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum Dk { get; set; }
 
         [Width(157)]
         public int KlienId { get; set; }

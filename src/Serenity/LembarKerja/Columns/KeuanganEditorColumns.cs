@@ -10,7 +10,7 @@ namespace Serenity.LembarKerja.Columns
     /// Columns for the entry editor. The script key must stay distinct from "ENotaris.Keuangan1",
     /// and names are checked against KeuanganRow.
     /// </summary>
-    [ColumnsScript("ENotaris.KeuanganEditor"), BasedOnRow(typeof(eNotaris.KeuanganRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.KeuanganEditor"), BasedOnRow(typeof(KeuanganRow), CheckNames = true)]
     public class KeuanganEditorColumns
     {
         
@@ -28,7 +28,7 @@ namespace Serenity.LembarKerja.Columns
         public DateTime JatuhTempo { get; set; }
 
         [Width(157)]
-        public eNotaris.DkEnum Dk { get; set; }
+        public Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum Dk { get; set; }
 
         [AlignRight, Width(90), HeaderCssClass("text-end")]
         public String Jmlh { get; set; }

@@ -10,7 +10,7 @@ namespace Serenity.LembarKerja.Columns
     /// Deed list columns registered as "ENotaris.Laporan". They are checked against MenuAktaRow and
     /// mirror MenuAktaColumns.
     /// </summary>
-    [ColumnsScript("ENotaris.Laporan"), BasedOnRow(typeof(eNotaris.MenuAktaRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.Laporan"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class LaporanColumns
     {
         /// <summary>
@@ -20,7 +20,7 @@ namespace Serenity.LembarKerja.Columns
         public Int32 Id { get; set; }
 
         [Width(159)]
-        public eNotaris.TypeAktaEnum TypeAkta { get; set; }
+        public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum TypeAkta { get; set; }
 
         [Width(73), KeuanganLKFormatter]
         public String NoAkta { get; set; }

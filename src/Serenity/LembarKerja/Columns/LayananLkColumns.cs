@@ -27,10 +27,10 @@ namespace Serenity.LembarKerja.Columns
         public String ListProses { get; set; }
 
         /// <summary>
-        /// LayananLKformatter renders the template form enum.
+        /// LayananLKformatter renders the template form id.
         /// </summary>
         [Width(190), LayananLKformatter]
-        public Serenity.eNotaris.TemplateFormEnum TemplateForm { get; set; }
+        public Int32 TemplateForm { get; set; }
 
         [AlignRight, Width(73)]
         public Int32 JmlHr { get; set; }

@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.Columns
     /// Work order grid checked against LembarKerjaRow. The id is named IdLK, so it must match that
     /// row's spelling.
     /// </summary>
-    [ColumnsScript("ENotaris.LembarKerja"), BasedOnRow(typeof(eNotaris.LembarKerjaRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.LembarKerja"), BasedOnRow(typeof(LembarKerjaRow), CheckNames = true)]
     public class LembarKerjaColumns
     {
         [EditLink, Width(40), HeaderCssClass("text-end"), AlignRight, Hidden]
@@ -28,7 +28,7 @@ namespace Serenity.LembarKerja.Columns
         /// The status enum also appears in MonitoringLKColumns with a multi-select filter.
         /// </summary>
         [Width(118)]
-        public eNotaris.LembarKerjaStatusEnum Status { get; set; }
+        public Web.Modules.eNotaris.StatusLKEnum.StatusLKEnum Status { get; set; }
 
         [EditLink]
         public String KlienName { get; set; }
@@ -40,13 +40,13 @@ namespace Serenity.LembarKerja.Columns
         public int NmLayanan { get; set; }
 
         [Width(150)]
-        public eNotaris.TypeKlienEnum TypeKlien { get; set; }
+        public Web.Modules.eNotaris.TypeKlienEnum.TypeKlienEnum TypeKlien { get; set; }
 
         [EditLink, Width(90)]
         public DateTime TargetSelesai { get; set; }
 
         [Width(75)]
-        public eNotaris.JenisPekerjaanEnum JenisPekerjaan { get; set; }
+        public Web.Modules.eNotaris.JenisPekerjaanEnum.JenisPekerjaanEnum JenisPekerjaan { get; set; }
 
         [Width(200)]
         public String IdKeuanganNamaLk { get; set; }

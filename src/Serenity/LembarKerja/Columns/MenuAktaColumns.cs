@@ -10,7 +10,7 @@ namespace Serenity.LembarKerja.Columns
     /// Deed menu columns over MenuAktaRow. They are sorted by Id descending, so the newest deeds
     /// come first.
     /// </summary>
-    [ColumnsScript("ENotaris.MenuAkta"), BasedOnRow(typeof(eNotaris.MenuAktaRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.MenuAkta"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuAktaColumns
     {
         /// <summary>
@@ -20,7 +20,7 @@ namespace Serenity.LembarKerja.Columns
         public Int32 Id { get; set; }
 
         [Width(159)]
-        public eNotaris.TypeAktaEnum TypeAkta { get; set; }
+        public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum TypeAkta { get; set; }
 
         [Width(73), KeuanganLKFormatter]
         public String NoAkta { get; set; }

@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.Columns
     /// Monitoring view over the same row as LembarKerjaColumns. It puts TargetSelesai first and
     /// sorts it ascending, so the nearest deadlines show at the top.
     /// </summary>
-    [ColumnsScript("ENotaris.MonitoringLK"), BasedOnRow(typeof(eNotaris.LembarKerjaRow), CheckNames = true)]
+    [ColumnsScript("ENotaris.MonitoringLK"), BasedOnRow(typeof(LembarKerjaRow), CheckNames = true)]
     public class MonitoringLKColumns
     {
         
@@ -38,7 +38,7 @@ namespace Serenity.LembarKerja.Columns
         /// </summary>
         [Width(130), QuickFilter(true), EnumEditor]
         [QuickFilterOption("multiple", true)]
-        public eNotaris.LembarKerjaStatusEnum Status { get; set; }
+        public Web.Modules.eNotaris.StatusLKEnum.StatusLKEnum Status { get; set; }
 
         [EditLink]
         public String KlienName { get; set; }
@@ -50,10 +50,10 @@ namespace Serenity.LembarKerja.Columns
         public int NmLayanan { get; set; }        
 
         [Width(150)]
-        public eNotaris.TypeKlienEnum TypeKlien { get; set; }
+        public Web.Modules.eNotaris.TypeKlienEnum.TypeKlienEnum TypeKlien { get; set; }
 
         [Width(75)]
-        public eNotaris.JenisPekerjaanEnum JenisPekerjaan { get; set; }
+        public Web.Modules.eNotaris.JenisPekerjaanEnum.JenisPekerjaanEnum JenisPekerjaan { get; set; }
 
         [Width(200)]
         public String IdKeuanganNamaLk { get; set; }

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using MyRow = Serenity.LembarKerja.Entities.JenisAktaRow;
+using MyRow = Serenity.LembarKerja.JenisAktaRow;
 
 namespace Serenity.LembarKerja.Endpoints
 {

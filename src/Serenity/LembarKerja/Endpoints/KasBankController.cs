@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using MyRow = Serenity.LembarKerja.Entities.KasBankRow;
+using MyRow = Serenity.LembarKerja.KasBankRow;
 
 namespace Serenity.LembarKerja.Endpoints
 {

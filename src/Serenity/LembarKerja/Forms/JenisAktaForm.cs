@@ -14,7 +14,7 @@ namespace Serenity.LembarKerja.Forms
     {
         [Hidden]
         public int TenantId { get; set; }
-        public Serenity.eNotaris.TypeAktaEnum TypeAkta { get; set; }
+        public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum TypeAkta { get; set; }
         public String NmAkta { get; set; }
 
         [Hidden]

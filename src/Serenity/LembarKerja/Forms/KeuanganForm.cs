@@ -11,7 +11,7 @@ namespace Serenity.LembarKerja.Forms
     /// Entry form over KeuanganRow. The due date, payment number, order, client and Utama are
     /// hidden, so they must be set outside the visible inputs.
     /// </summary>
-    [FormScript("ENotaris.Keuangan"), BasedOnRow(typeof(eNotaris.KeuanganRow), CheckNames = true)]
+    [FormScript("ENotaris.Keuangan"), BasedOnRow(typeof(KeuanganRow), CheckNames = true)]
     public class KeuanganForm
     {
         [Hidden]
@@ -24,7 +24,7 @@ namespace Serenity.LembarKerja.Forms
         public DateTime Tgl { get; set; }
 
         [EnumEditor, HalfWidth]
-        public eNotaris.DkEnum Dk { get; set; }
+        public Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum Dk { get; set; }
         /// <summary>
         /// Decimals = 0 means whole amounts only. MaxValue is 19 nines, which still fits in a
         /// ulong.

@@ -25,7 +25,7 @@ namespace Serenity.LembarKerja.Forms
         /// appears.
         /// </summary>
         [ HalfWidth(UntilNext = true)]
-        public Serenity.eNotaris.TemplateFormEnum TemplateForm { get; set; }
+        public Int32 TemplateForm { get; set; }
         public Int32 JmlHr { get; set; }
 
         [LembarkerjaProgressSettingEditor, FullWidth]

@@ -13,7 +13,7 @@ namespace Serenity.LembarKerja.Forms
     /// section that later fields join until the next one.
     /// </summary>
     [FormScript("ENotaris.LembarKerjaDetail")]
-    [BasedOnRow(typeof(Entities.LembarKerjaRow))]
+    [BasedOnRow(typeof(LembarKerjaRow))]
     public class LembarKerjaDetailForm
     {
         /// <summary>
@@ -66,21 +66,21 @@ namespace Serenity.LembarKerja.Forms
         /// applies only to this field.
         /// </summary>
         [Category("Form Order"), MenuPpat.MenuPpatEditor, FullWidth]
-        public List<Entities.MenuAktaRow> FormAktaPPAT { get; set; }
+        public List<MenuAktaRow> FormAktaPPAT { get; set; }
         [MenuNotaris.MenuNotarisEditor]
-        public List<Entities.MenuAktaRow> FormNotaris { get; set; }
+        public List<MenuAktaRow> FormNotaris { get; set; }
         [HalfWidth]
         public Int32 IdNotarisLain { get; set; }
         [MenuNotarisLain.MenuNotarisLainEditor]
-        public List<Entities.MenuAktaRow> FormNotarisLain { get; set; }
+        public List<MenuAktaRow> FormNotarisLain { get; set; }
         [HalfWidth]
         public Int32 IdNotarisLuar { get; set; }
         [MenuPpatLuarWilayah.MenuPpatLuarWilayahEditor]
-        public List<Entities.MenuAktaRow> FormPpatLuarWilayah { get; set; }
+        public List<MenuAktaRow> FormPpatLuarWilayah { get; set; }
         [MenuWaarmerking.MenuWaarmerkingEditor]
-        public List<Entities.MenuAktaRow> FormWaarmerking { get; set; }
+        public List<MenuAktaRow> FormWaarmerking { get; set; }
         [MenuLegalisasi.MenuLegalisasiEditor]
-        public List<Entities.MenuAktaRow> FormLegalisasi { get; set; }
+        public List<MenuAktaRow> FormLegalisasi { get; set; }
         [MenuProses.MenuProsesEditor]
         public List<LembarKerja.MenuProses.MenuProsesRow> FormProses { get; set; }
         [MenuPajak.MenuPajakTitipanEditor]
@@ -102,7 +102,7 @@ namespace Serenity.LembarKerja.Forms
         /// without a label.
         /// </summary>
         [Tab("Proses"), Category(null), LabelWidth(0), DisplayName("")]
-        public List<Entities.LembarkerjaProgressRow> FormProgressLK { get; set; }
+        public List<LembarkerjaProgressRow> FormProgressLK { get; set; }
         [Hidden]
         public String ProgressLk { get; set; }
 
@@ -118,7 +118,7 @@ namespace Serenity.LembarKerja.Forms
         public String Piutang { get; set; }
 
         [Category(null), DisplayName(""), LabelWidth(0), KeuanganEditor]
-        public List<Entities.KeuanganRow> FormKeuangan { get; set; }
+        public List<KeuanganRow> FormKeuangan { get; set; }
 
         [Tab("Dokumen"), Category(null), LembarKerjaDokumen.LembarkerjaDokumenEditor]
         public List<SerenityInduk.ENotaris.FilesRow> FormFile { get; set; }

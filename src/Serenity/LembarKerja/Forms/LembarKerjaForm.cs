@@ -13,7 +13,7 @@ namespace Serenity.LembarKerja.Forms
     /// CheckNames = true makes Serenity reject any property that has no matching field on
     /// LembarKerjaRow, so each name here must exist on the row.
     /// </summary>
-    [FormScript("ENotaris.LembarKerja"), BasedOnRow(typeof(Entities.LembarKerjaRow), CheckNames = true)]
+    [FormScript("ENotaris.LembarKerja"), BasedOnRow(typeof(LembarKerjaRow), CheckNames = true)]
     public class LembarKerjaForm
     {
         [Tab("Lembar Kerja"), HalfWidth]
@@ -62,7 +62,7 @@ namespace Serenity.LembarKerja.Forms
         /// for a new order.
         /// </summary>
         [Tab("Setting"), Hidden]
-        public List<Entities.LembarkerjaProgressRow> FormProgressLK { get; set; }
+        public List<LembarkerjaProgressRow> FormProgressLK { get; set; }
 
         /// <summary>
         /// An empty DisplayName leaves the category heading as the only label.
@@ -115,21 +115,21 @@ namespace Serenity.LembarKerja.Forms
         /// are not grouped under Opsi Form Order.
         /// </summary>
         [Tab("Form Order"), Category(null), MenuPpat.MenuPpatEditor, FullWidth]
-        public List<Entities.MenuAktaRow> FormAktaPPAT { get; set; }
+        public List<MenuAktaRow> FormAktaPPAT { get; set; }
         [MenuNotaris.MenuNotarisEditor]
-        public List<Entities.MenuAktaRow> FormNotaris { get; set; }
+        public List<MenuAktaRow> FormNotaris { get; set; }
         [HalfWidth]
         public Int32 IdNotarisLain { get; set; }
         [MenuNotarisLain.MenuNotarisLainEditor]
-        public List<Entities.MenuAktaRow> FormNotarisLain { get; set; }
+        public List<MenuAktaRow> FormNotarisLain { get; set; }
         [HalfWidth]
         public Int32 IdNotarisLuar { get; set; }
         [MenuPpatLuarWilayah.MenuPpatLuarWilayahEditor]
-        public List<Entities.MenuAktaRow> FormPpatLuarWilayah { get; set; }
+        public List<MenuAktaRow> FormPpatLuarWilayah { get; set; }
         [MenuWaarmerking.MenuWaarmerkingEditor]
-        public List<Entities.MenuAktaRow> FormWaarmerking { get; set; }
+        public List<MenuAktaRow> FormWaarmerking { get; set; }
         [MenuLegalisasi.MenuLegalisasiEditor]
-        public List<Entities.MenuAktaRow> FormLegalisasi { get; set; }
+        public List<MenuAktaRow> FormLegalisasi { get; set; }
         [MenuProses.MenuProsesEditor]
         public List<LembarKerja.MenuProses.MenuProsesRow> FormProses { get; set; }
         [MenuPajak.MenuPajakTitipanEditor]

@@ -6,7 +6,7 @@ namespace Serenity.LembarKerja.Forms
     /// <summary>
     /// Generic deed form over MenuAktaRow; with CheckNames every property must name a row field.
     /// </summary>
-    [FormScript("ENotaris.MenuAkta"), BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [FormScript("ENotaris.MenuAkta"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuAktaForm
     {
         [Hidden]

@@ -1,5 +1,4 @@
 using Serenity.Abstractions;
-using Serenity.LembarKerja.JenisDokumen.Entities;
 using Serenity.Services;
 using SerenityInduk;
 using System;

@@ -1,13 +1,13 @@
 using Microsoft.AspNetCore.Mvc;
 using SerenityInduk.Membership.Pages;
-using MyRow = Serenity.LembarKerja.Entities.JenisSertifTanahRow;
+using MyRow = Serenity.LembarKerja.JenisSertifTanah.JenisSertifTanahRow;
 using Serenity.Web;
 
 namespace Serenity.LembarKerja.JenisSertifTanah
 {
     /// <summary>
-    /// This controller is declared in the JenisSertifTanah namespace, but its row type comes from
-    /// Entities.
+    /// This controller is declared in the JenisSertifTanah namespace, and so is its row
+    /// type.
     /// </summary>
     [PageAuthorize(typeof(MyRow)), LoginLimit()] // checks that current user has permission for MyRow
     public class JenisSertifTanahController : Controller

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using SerenityInduk.Membership.Pages;
-using Serenity.LembarKerja.Entities;
 using Serenity.Web;
 using MyRow = Serenity.LembarKerja.JenisSkn.JenisSknRow;
 

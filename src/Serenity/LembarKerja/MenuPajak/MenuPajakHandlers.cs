@@ -4,7 +4,7 @@ using Serenity.Data;
 using Serenity.Services;
 using SerenityInduk;
 using System;
-using MyRow = Serenity.LembarKerja.MenuPajakRow;
+using MyRow = Serenity.LembarKerja.MenuPajak.MenuPajakRow;
 namespace Serenity.LembarKerja.MenuPajak
 {
     /// <summary>

@@ -4,7 +4,7 @@ using Serenity.Services;
 
 namespace Serenity.LembarKerja.MenuProses
 {
-    using MyRow = Entities.MenuProsesRow;
+    using MyRow = MenuProsesRow;
 
     /// <summary>
     /// Deletes process types, restricted to the caller's own tenant.

@@ -5,7 +5,7 @@ using Serenity.Services;
 
 namespace Serenity.LembarKerja.MenuProses
 {
-    using MyRow = Entities.MenuProsesRow;
+    using MyRow = MenuProsesRow;
 
     /// <summary>
     /// Lists process types for the grid and the Excel export, showing only the caller's tenant.

@@ -5,7 +5,7 @@ using Serenity.Services;
 
 namespace Serenity.LembarKerja.MenuProses
 {
-    using MyRow = Entities.MenuProsesRow;
+    using MyRow = MenuProsesRow;
 
     /// <summary>
     /// Loads a single process-type record for the current user, limited to that user's own tenant.

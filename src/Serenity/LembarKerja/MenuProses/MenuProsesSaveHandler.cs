@@ -5,7 +5,7 @@ using Serenity.Services;
 
 namespace Serenity.LembarKerja.MenuProses
 {
-    using MyRow = Entities.MenuProsesRow;
+    using MyRow = MenuProsesRow;
 
     /// <summary>
     /// Creates and updates process types, stamping audit fields and the tenant on the server.

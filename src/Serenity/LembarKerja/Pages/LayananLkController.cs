@@ -1,7 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using Serenity.Web;
 using System;
-using MyRow = Serenity.LembarKerja.Entities.LayananLkRow;
+using MyRow = Serenity.LembarKerja.LayananLkRow;
 using SerenityInduk.Membership.Pages;
 
 

@@ -1,8 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using SerenityInduk.Membership.Pages;
-using Serenity.LembarKerja.Entities;
 using Serenity.Web;
-using MyRow = Serenity.LembarKerja.Entities.LembarkerjaProgressRow;
+using MyRow = Serenity.LembarKerja.LembarkerjaProgressRow;
 
 namespace Serenity.LembarKerja.Pages
 {

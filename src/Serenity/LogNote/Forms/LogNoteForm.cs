@@ -1,5 +1,4 @@
 using Serenity.ComponentModel;
-using Serenity.Demo.Northwind;
 using System;
 using System.ComponentModel;
 

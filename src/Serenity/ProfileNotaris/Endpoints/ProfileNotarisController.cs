@@ -34,7 +34,7 @@ namespace Serenity.ProfileNotaris.Endpoints
             logNote.IdModul = int.Parse(response.EntityId.ToString());
             logNote.Aktivitas = "Tambah Setting";
             logNote.Comment = "Berhasil Menambahkan Setting";
-            logNote.Type = "Log";
+            logNote.Type = "log";
             log.Entity = logNote;
             handlerLog.Create(uow, log);
             return response;
@@ -51,8 +51,6 @@ namespace Serenity.ProfileNotaris.Endpoints
             logNote.IdModul = int.Parse(request.EntityId.ToString());
             logNote.Aktivitas = "Edit Setting";
             logNote.Comment = "Berhasil Mengedit Setting";
-            // Type is "log" here but "Log" in Create, so anything that filters on Type must treat
-            // the two as the same.
             logNote.Type = "log";
             log.Entity = logNote;
             handlerLog.Create(uow, log);

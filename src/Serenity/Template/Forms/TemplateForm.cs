@@ -17,7 +17,7 @@ namespace Serenity.Template.Forms
         /// </summary>
         public int JenisAkta { get; set; }
         public string NmDokumen { get; set; }
-        [HelpPopover("User yang dapat mengakses",title:null,trigger:"hover",placement:"caption",allowHtml:false)]
+        [HelpPopover("User yang dapat mengakses",title:null,trigger:"hover",placement:"caption",html:false)]
         public string UserAkses { get; set; }
         public string File { get; set; }
         /// <summary>

@@ -39,8 +39,8 @@ namespace SerenityInduk.Membership.Pages
         }
 
         /// <summary>
-        /// Remove relies on UserLogin equality with a newly built object, so it only takes effect
-        /// where that type's Equals compares UserId and Session.
+        /// Remove finds the stored entry through UserLogin equality, which compares UserId and
+        /// Session.
         /// </summary>
         public static void SignOut(HttpContext ctx)
         {

@@ -12,8 +12,11 @@ namespace Serenity.Klien.Kecamatan.Forms
     public class KecamatanForm
     {
         /// <summary>
-        /// There is no Id field here, so the form never edits the key.
+        /// The row's Id has no Identity, so a new row takes its Id from the form; Updatable(false)
+        /// keeps the key from being edited once saved.
         /// </summary>
+        [Updatable(false)]
+        public Int32 Id { get; set; }
         public string NamaKecamatan { get; set; }
         public string NamaAlt { get; set; }
         public Int32 IdKabKota { get; set; }

@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.JenisDokumen.Columns
     /// field.
     /// </summary>
     [ColumnsScript("ENotaris.JenisDokumenLk")]
-    [BasedOnRow(typeof(Entities.JenisDokumenLkRow), CheckNames = true)]
+    [BasedOnRow(typeof(JenisDokumenLkRow), CheckNames = true)]
     public class JenisDokumenLkColumns
     {
         /// <summary>

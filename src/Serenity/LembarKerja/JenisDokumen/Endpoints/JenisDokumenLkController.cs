@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using MyRow = Serenity.LembarKerja.JenisDokumen.Entities.JenisDokumenLkRow;
+using MyRow = Serenity.LembarKerja.JenisDokumen.JenisDokumenLkRow;
 
 namespace Serenity.LembarKerja.JenisDokumen.Endpoints
 {

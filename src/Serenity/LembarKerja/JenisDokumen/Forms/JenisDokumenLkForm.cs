@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.JenisDokumen.Forms
     /// an existing row field.
     /// </summary>
     [FormScript("ENotaris.JenisDokumenLk")]
-    [BasedOnRow(typeof(Entities.JenisDokumenLkRow), CheckNames = true)]
+    [BasedOnRow(typeof(JenisDokumenLkRow), CheckNames = true)]
     public class JenisDokumenLkForm
     {
         public String NmDok { get; set; }

@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Mvc;
-using Serenity.LembarKerja.JenisDokumen.Entities;
 using Serenity.Web;
 using SerenityInduk.Membership.Pages;
 using System;

@@ -2,6 +2,7 @@ namespace Serenity.LembarKerja.JenisSkn.Endpoints
 {
     using Serenity;
     using Serenity.Services;
+    using Serenity.Web;
     using System;
     using System.Globalization;
     using MyRow = JenisSknRow;

@@ -1,6 +1,5 @@
 using Serenity.ComponentModel;
 using System;
-using Serenity.Karyawan;
 using Serenity.LembarKerja;
 using Serenity.Klien;
 

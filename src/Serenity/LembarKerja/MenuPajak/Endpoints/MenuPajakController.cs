@@ -6,7 +6,7 @@ using Serenity.Web;
 using System;
 using System.Data;
 using System.IO;
-using MyRow = Serenity.LembarKerja.MenuPajakRow;
+using MyRow = Serenity.LembarKerja.MenuPajak.MenuPajakRow;
 
 namespace Serenity.LembarKerja.MenuPajak.Endpoints
 {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuPpat.Pages
     /// <summary>
     /// Uses the MenuAktaRow permission, the same as the out-of-region deed page.
     /// </summary>
-    [PageAuthorize(typeof(Entities.MenuAktaRow))]
+    [PageAuthorize(typeof(MenuAktaRow))]
     [LoginLimit]
     public class MenuPpatController : Controller
     {

@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.MenuPpatLuarWilayah.Columns
     /// Deed-focused grid layout for out-of-region deeds, published as
     /// MenuPpatLuarWilayah.MenuPpatLuarWilayahAkta.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     [ColumnsScript("MenuPpatLuarWilayah.MenuPpatLuarWilayahAkta")]
     public class MenuPpatLuarWilayahAktaColumns
     {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuPpatLuarWilayah.Columns
     /// Main grid layout for out-of-region deeds. Several columns here are edit links to the deed
     /// dialog.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     [ColumnsScript("MenuPpatLuarWilayah.MenuPpatLuarWilayah")]
     public class MenuPpatLuarWilayahColumns
     {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuPpatLuarWilayah.Columns
     /// <summary>
     /// Report layout with the land, tax and payment columns for out-of-region deeds.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     [ColumnsScript("MenuPpatLuarWilayah.MenuPpatLuarWilayahReports")]
     public class MenuPpatLuarWilayahReportsColumns
     {

@@ -7,7 +7,6 @@ namespace Serenity.LembarKerja.MenuPpatLuarWilayah.Forms
 {
     using Serenity.Klien;
     using SerenityInduk.ENotaris;
-    using SerenityInduk.Entities;
     using System.ComponentModel;
 
     /// <summary>

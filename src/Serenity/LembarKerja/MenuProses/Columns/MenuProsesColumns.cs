@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuProses.Columns
     /// Main grid layout for process types, published under the script name MenuProses.MenuProses,
     /// and also used for the Excel export.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuProsesRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuProsesRow), CheckNames = true)]
     [ColumnsScript("MenuProses.MenuProses")]
     public class MenuProsesColumns
     {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuProses.Columns
     /// Report grid layout for process types, published under the script name
     /// MenuProses.MenuProsesReports.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuProsesRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuProsesRow), CheckNames = true)]
     [ColumnsScript("MenuProses.MenuProsesReports")]
     public class MenuProsesReportsColumns
     {

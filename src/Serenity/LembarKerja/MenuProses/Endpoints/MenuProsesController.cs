@@ -11,17 +11,17 @@ using System.Globalization;
 
 namespace Serenity.LembarKerja.MenuProses.Endpoints
 {
-    using MyRow = Entities.MenuProsesRow;
+    using MyRow = MenuProsesRow;
 
     /// <summary>
     /// Retrieve and List have no per-action attribute, so they rely on the class-level
     /// ServiceAuthorize, while Create, Update and Delete also check their own permissions.
     /// </summary>
     [Route("Services/MenuProses/MenuProses/[action]")]
-    [ConnectionKey(typeof(Entities.MenuProsesRow)), ServiceAuthorize(typeof(Entities.MenuProsesRow))]
+    [ConnectionKey(typeof(MenuProsesRow)), ServiceAuthorize(typeof(MenuProsesRow))]
     public class MenuProsesController : ServiceEndpoint
     {
-        [HttpPost, AuthorizeCreate(typeof(Entities.MenuProsesRow))]
+        [HttpPost, AuthorizeCreate(typeof(MenuProsesRow))]
         public SaveResponse Create(IUnitOfWork uow, SaveRequest<MyRow> request, [FromServices] IMenuProsesSaveHandler handler)
         {
             // Tenant and audit stamping happen inside the save handler, so this action only passes
@@ -29,13 +29,13 @@ namespace Serenity.LembarKerja.MenuProses.Endpoints
             return handler.Create(uow, request);
         }
 
-        [HttpPost, AuthorizeUpdate(typeof(Entities.MenuProsesRow))]
+        [HttpPost, AuthorizeUpdate(typeof(MenuProsesRow))]
         public SaveResponse Update(IUnitOfWork uow, SaveRequest<MyRow> request, [FromServices] IMenuProsesSaveHandler handler)
         {
             return handler.Update(uow, request);
         }
 
-        [HttpPost, AuthorizeDelete(typeof(Entities.MenuProsesRow))]
+        [HttpPost, AuthorizeDelete(typeof(MenuProsesRow))]
         public DeleteResponse Delete(IUnitOfWork uow, DeleteRequest request, [FromServices] IMenuProsesDeleteHandler handler)
         {
             return handler.Delete(uow, request);

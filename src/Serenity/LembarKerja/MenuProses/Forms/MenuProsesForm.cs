@@ -11,7 +11,7 @@ namespace Serenity.LembarKerja.MenuProses.Forms
     /// CheckNames makes each property below match a field of MenuProsesRow, so renaming a row field
     /// breaks this form until it is renamed here too.
     /// </summary>
-    [BasedOnRow(typeof(Entities.MenuProsesRow), CheckNames = true)]
+    [BasedOnRow(typeof(MenuProsesRow), CheckNames = true)]
     [FormScript("MenuProses.MenuProses")]
     public class MenuProsesForm
     {

@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.MenuProses.Pages
     /// Page access uses the same permission as the MenuProsesRow entity, and LoginLimit is applied
     /// as well.
     /// </summary>
-    [PageAuthorize(typeof(Entities.MenuProsesRow))]
+    [PageAuthorize(typeof(MenuProsesRow))]
     [LoginLimit]
     public class MenuProsesController : Controller
     {

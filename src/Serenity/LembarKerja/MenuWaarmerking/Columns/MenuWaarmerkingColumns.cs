@@ -6,7 +6,7 @@ namespace Serenity.LembarKerja.MenuWaarmerking.Columns
     /// <summary>
     /// Compact grid for the order screen: no edit links, with filters on kind and date.
     /// </summary>
-    [ColumnsScript("MenuWaarmerking.MenuWaarmerkingAkta"), BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [ColumnsScript("MenuWaarmerking.MenuWaarmerkingAkta"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuWaarmerkingAktaColumns
     {
         [Width(240), QuickFilter]
@@ -34,7 +34,7 @@ namespace Serenity.LembarKerja.MenuWaarmerking.Columns
     /// <summary>
     /// Main list: kind, number and signer all open the editor.
     /// </summary>
-    [ColumnsScript("MenuWaarmerking.MenuWaarmerking"), BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [ColumnsScript("MenuWaarmerking.MenuWaarmerking"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuWaarmerkingColumns
     {
         [EditLink, Width(240)]
@@ -65,7 +65,7 @@ namespace Serenity.LembarKerja.MenuWaarmerking.Columns
     /// Report layout adds a visible creation timestamp with a quick filter, so rows can be picked
     /// by entry date.
     /// </summary>
-    [ColumnsScript("MenuWaarmerking.MenuWaarmerkingReports"), BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [ColumnsScript("MenuWaarmerking.MenuWaarmerkingReports"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuWaarmerkingReportsColumns
     {
         [Width(240)]

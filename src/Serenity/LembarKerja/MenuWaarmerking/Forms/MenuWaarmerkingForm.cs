@@ -7,7 +7,7 @@ using System.Web;
 
 namespace Serenity.LembarKerja.MenuWaarmerking.Forms
 {
-    [FormScript("MenuWaarmerking.MenuWaarmerking"), BasedOnRow(typeof(Entities.MenuAktaRow), CheckNames = true)]
+    [FormScript("MenuWaarmerking.MenuWaarmerking"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
     public class MenuWaarmerkingForm
     {
         [Hidden]

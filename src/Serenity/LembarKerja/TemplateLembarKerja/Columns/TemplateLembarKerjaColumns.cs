@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.TemplateLembarKerja.Columns
     /// Grid columns for templates, matched to the form by the shared script name.
     /// </summary>
     [ColumnsScript("ENotaris.TemplateLembarKerja")]
-    [BasedOnRow(typeof(Entities.TemplateLembarKerjaRow), CheckNames = true)]
+    [BasedOnRow(typeof(TemplateLembarKerjaRow), CheckNames = true)]
     public class TemplateLembarKerjaColumns
     {
         /// <summary>

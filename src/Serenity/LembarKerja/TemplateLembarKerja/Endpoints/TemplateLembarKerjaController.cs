@@ -1,18 +1,18 @@
 namespace Serenity.LembarKerja.TemplateLembarKerja.Endpoints
 {
     using Microsoft.AspNetCore.Mvc;
-    using Entities;
     using Newtonsoft.Json;
     using Serenity;
     using Serenity.Abstractions;
     using Serenity.Data;
     using Serenity.Services;
+    using Serenity.Web;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Globalization;
     using System.IO;
-    using MyRow = Entities.TemplateLembarKerjaRow;
+    using MyRow = TemplateLembarKerjaRow;
 
     /// <summary>
     /// Every action here needs the row's read permission from ServiceAuthorize. Write actions also

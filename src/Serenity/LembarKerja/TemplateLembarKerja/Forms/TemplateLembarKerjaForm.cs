@@ -10,7 +10,7 @@ namespace Serenity.LembarKerja.TemplateLembarKerja.Forms
     /// end asks for. CheckNames makes every property here a real field of the row.
     /// </summary>
     [FormScript("ENotaris.TemplateLembarKerja")]
-    [BasedOnRow(typeof(Entities.TemplateLembarKerjaRow), CheckNames = true)]
+    [BasedOnRow(typeof(TemplateLembarKerjaRow), CheckNames = true)]
     public class TemplateLembarKerjaForm
     {
         public String NamaTemplate { get; set; }

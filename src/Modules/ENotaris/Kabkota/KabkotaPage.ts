@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { KabkotaGrid } from "./KabkotaGrid";
+
+export default () => gridPageInit(KabkotaGrid);

@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { KecamatanGrid } from "./KecamatanGrid";
+
+export default () => gridPageInit(KecamatanGrid);

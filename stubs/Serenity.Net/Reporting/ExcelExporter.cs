@@ -1,0 +1,70 @@
+// Stand-in for Serenity.Reporting's Excel export: a Columns class's columns over the given rows, via ClosedXML.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ClosedXML.Excel;
+using Serenity.ComponentModel;
+
+namespace Serenity.Reporting
+{
+    public interface IExcelExporter
+    {
+        byte[] Export(IEnumerable rows, Type columnsType, List<string> exportColumns);
+    }
+
+    /// <summary>One header row (column titles), then one row per item; values are read by property name.</summary>
+    public class ExcelExporter : IExcelExporter
+    {
+        public byte[] Export(IEnumerable rows, Type columnsType, List<string> exportColumns)
+        {
+            var columnProps = columnsType.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            var rowType = columnsType.GetCustomAttribute<BasedOnRowAttribute>()?.RowType;
+            var columns = exportColumns != null && exportColumns.Count > 0
+                ? exportColumns.Select(n => columnProps.FirstOrDefault(p => string.Equals(p.Name, n, StringComparison.OrdinalIgnoreCase)))
+                    .Where(p => p != null).ToList()
+                : columnProps.Where(p => p.GetCustomAttribute<HiddenAttribute>() == null).ToList();
+
+            using var workbook = new XLWorkbook();
+            var sheet = workbook.Worksheets.Add("Page1");
+            for (var c = 0; c < columns.Count; c++)
+            {
+                var name = columns[c].Name;
+                sheet.Cell(1, c + 1).Value = columns[c].GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ??
+                    rowType?.GetProperty(name)?.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? name;
+            }
+            sheet.Row(1).Style.Font.Bold = true;
+
+            var r = 2;
+            foreach (var row in rows ?? Array.Empty<object>())
+            {
+                var type = row.GetType();
+                for (var c = 0; c < columns.Count; c++)
+                    sheet.Cell(r, c + 1).Value = ToCellValue(type.GetProperty(columns[c].Name)?.GetValue(row));
+                r++;
+            }
+
+            sheet.Columns().AdjustToContents();
+            using var stream = new MemoryStream();
+            workbook.SaveAs(stream);
+            return stream.ToArray();
+        }
+
+        private static XLCellValue ToCellValue(object value)
+        {
+            return value switch
+            {
+                null => Blank.Value,
+                string s => s,
+                bool b => b,
+                DateTime d => d,
+                Enum e => e.ToString(),
+                IConvertible n when n.GetTypeCode() >= TypeCode.SByte && n.GetTypeCode() <= TypeCode.Decimal => Convert.ToDouble(n),
+                _ => value.ToString()
+            };
+        }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for the grid editor dialog of Serenity's extensions package (not on npm): an entity dialog
+// that hands the edited row to its grid editor instead of calling a service.
+import { DeleteResponse, EntityDialog, SaveResponse, ServiceOptions, ToolButton } from "@serenity-is/corelib";
+
+export abstract class GridEditorDialog<TEntity, P = {}> extends EntityDialog<TEntity, P> {
+    static override [Symbol.typeInfo] = this.registerClass("Serenity.Extensions.GridEditorDialog");
+
+    /** Set by the grid editor: takes the row (request.Entity) or the row id (request.EntityId) and calls
+     * options.onSuccess when it accepts the change, which closes the dialog. */
+    public onSave: (options: ServiceOptions<SaveResponse>) => void;
+    public onDelete: (options: ServiceOptions<DeleteResponse>) => void;
+
+    protected override getIdProperty() {
+        return "__id";
+    }
+
+    /** Only save-and-close and delete: "apply changes" would reload the row from a service. */
+    protected override getToolbarButtons(): ToolButton[] {
+        return super.getToolbarButtons().filter(x => !x.cssClass?.includes("apply-changes"));
+    }
+
+    protected override saveHandler(options: ServiceOptions<SaveResponse>): PromiseLike<SaveResponse> {
+        this.onSave?.(options);
+        return Promise.resolve({});
+    }
+
+    protected override deleteHandler(options: ServiceOptions<DeleteResponse>): PromiseLike<DeleteResponse> {
+        this.onDelete?.(options);
+        return Promise.resolve({});
+    }
+}
