@@ -12,6 +12,7 @@ service mariadb status >/dev/null 2>&1 || service mariadb start
 mariadb -uroot -e "CREATE USER IF NOT EXISTS 'notaris'@'localhost' IDENTIFIED BY 'notaris';
     CREATE USER IF NOT EXISTS 'notaris'@'127.0.0.1' IDENTIFIED BY 'notaris';
     GRANT ALL ON *.* TO 'notaris'@'localhost'; GRANT ALL ON *.* TO 'notaris'@'127.0.0.1';"
+(cd src && npm ci --no-audit --no-fund && npm run build)
 mkdir -p /eNotaris && ln -sfn "$PWD/src/TemplateReport" /eNotaris/TemplateReport
 
 case "${1:-}" in

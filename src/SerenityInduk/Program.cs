@@ -31,6 +31,7 @@ services.AddSingleton<IUserPasswordValidator, UserPasswordValidator>();
 services.AddSingleton<IDataMigrations, DataMigrations>();
 services.AddScoped<IPermissionService, PermissionService>();
 services.AddScoped<IRequestContext, RequestContext>();
+services.AddNavigationItems();
 
 // Each handler class is served for every handler interface of the program that it implements;
 // the container takes the constructor with the most parameters it can fill.

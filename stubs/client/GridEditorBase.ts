@@ -23,6 +23,9 @@ export abstract class GridEditorBase<TEntity, P = {}> extends EntityGrid<TEntity
         return false;
     }
 
+    protected override createQuickSearchInput() {
+    }
+
     protected override getInitialTitle(): string {
         return null;
     }

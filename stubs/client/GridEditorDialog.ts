@@ -1,6 +1,6 @@
 // Stand-in for the grid editor dialog of Serenity's extensions package (not on npm): an entity dialog
 // that hands the edited row to its grid editor instead of calling a service.
-import { DeleteResponse, EntityDialog, SaveResponse, ServiceOptions, ToolButton } from "@serenity-is/corelib";
+import { DeleteResponse, DialogOptions, EntityDialog, SaveResponse, ServiceOptions, ToolButton } from "@serenity-is/corelib";
 
 export abstract class GridEditorDialog<TEntity, P = {}> extends EntityDialog<TEntity, P> {
     static override [Symbol.typeInfo] = this.registerClass("Serenity.Extensions.GridEditorDialog");
@@ -12,6 +12,13 @@ export abstract class GridEditorDialog<TEntity, P = {}> extends EntityDialog<TEn
 
     protected override getIdProperty() {
         return "__id";
+    }
+
+    /** A modal over the master form, instead of a panel in its place. */
+    protected override getDialogOptions(): DialogOptions {
+        const opt = super.getDialogOptions();
+        opt.preferPanel = false;
+        return opt;
     }
 
     /** Only save-and-close and delete: "apply changes" would reload the row from a service. */

@@ -12,14 +12,15 @@ namespace SerenityInduk.Tests;
 public class AppFactory : WebApplicationFactory<Program>
 {
     public const string ServerConnection = "Server=127.0.0.1;Port=3306;Uid=notaris;Pwd=notaris;SslMode=None;AllowPublicKeyRetrieval=true;Character Set=utf8mb4";
-    public const string ConnectionString = ServerConnection + ";Database=enotaris_test";
+    public static readonly string Database = Environment.GetEnvironmentVariable("ENOTARIS_TEST_DB") ?? "enotaris_test";
+    public static readonly string ConnectionString = ServerConnection + ";Database=" + Database;
 
     public AppFactory()
     {
         using (var connection = new MySqlConnection(ServerConnection))
         {
             connection.Open();
-            new MySqlCommand("DROP DATABASE IF EXISTS enotaris_test", connection).ExecuteNonQuery();
+            new MySqlCommand("DROP DATABASE IF EXISTS " + Database, connection).ExecuteNonQuery();
         }
 
         Environment.SetEnvironmentVariable("ConnectionStrings__Default", ConnectionString);

@@ -135,7 +135,7 @@ namespace Serenity.LembarKerja
         }
 
         [DisplayName("Upload")]
-        [MasterDetailRelation(foreignKey: "IdModul"), NotMapped, MinSelectLevel(SelectLevel.Details)]
+        [MasterDetailRelation(foreignKey: "IdModul", FilterField = "NmMenu", FilterValue = "menu_akta"), NotMapped, MinSelectLevel(SelectLevel.Details)]
         public List<SerenityInduk.ENotaris.FilesRow> FormUpload
         {
             get => fields.FormUpload[this];

@@ -26,7 +26,7 @@ namespace Serenity.ProfileNotaris
     [LookupScript(Permission = "*", Expiration = -1)]
     public sealed class ProfileNotarisRow : Row<ProfileNotarisRow.RowFields>, IIdRow, INameRow
     {
-        [DisplayName("Id"), Size(255), IdProperty]
+        [DisplayName("Id"), Size(255), Identity, IdProperty]
         public Int32? Id
         {
             get { return fields.Id[this]; }

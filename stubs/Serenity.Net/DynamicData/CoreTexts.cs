@@ -30,6 +30,24 @@ namespace Serenity.Web
               "DefaultLoadError": "Gagal memuat data!", "LoadingStatus": "Memuat...", "NoRowStatus": "Tidak ada data",
               "Page": "Hal.", "PageStatus": "Menampilkan {from} - {to} dari {total} data"
             },
+            "FilterPanel": {
+              "AddFilter": "Tambah filter", "All": "semua", "And": "dan", "AndInParens": "dan (", "ChangeAndOr": "ganti dan/atau",
+              "CurrentFilter": "Filter aktif:", "DialogTitle": "Filter", "EditFilter": "Ubah filter", "EffectiveEmpty": "tidak ada filter",
+              "EffectiveFilter": "Filter:", "FixErrorsMessage": "Perbaiki isian filter yang salah.", "InvalidDate": "Tanggal tidak valid.",
+              "InvalidNumber": "Angka tidak valid.", "InvalidOperator": "Operator tidak valid.", "Or": "atau", "OrInParens": "atau (",
+              "RemoveField": "hapus", "ResetButton": "Reset", "ResetFilterHint": "hapus filter", "SearchButton": "Cari",
+              "SelectField": "pilih kolom", "ValueRequired": "Isi nilai filter.",
+              "OperatorFormats": {
+                "bw": "{0} antara {1} dan {2}", "contains": "{0} memuat {1}", "eq": "{0} = {1}", "ge": "{0} >= {1}", "gt": "{0} > {1}",
+                "isnotnull": "{0} terisi", "isnull": "{0} kosong", "le": "{0} <= {1}", "lt": "{0} < {1}", "ne": "{0} <> {1}",
+                "startswith": "{0} diawali {1}"
+              },
+              "OperatorNames": {
+                "bw": "antara", "contains": "memuat", "eq": "sama dengan", "ge": "lebih besar atau sama", "gt": "lebih besar",
+                "isnotnull": "terisi", "isnull": "kosong", "le": "lebih kecil atau sama", "lt": "lebih kecil", "ne": "tidak sama dengan",
+                "startswith": "diawali"
+              }
+            },
             "PropertyGrid": { "RequiredHint": "wajib diisi" },
             "QuickSearch": { "FieldSelection": "Pilih kolom pencarian", "Hint": "cari...", "Placeholder": "cari..." },
             "SelectEditor": {

@@ -81,8 +81,7 @@ namespace Serenity.Web
             return item;
         }
 
-        /// <summary>Rows of the row's table: id, name and [LookupInclude] fields, ordered by name; when the row has a
-        /// TenantId, only the calling user's tenant.</summary>
+        /// <summary>Rows of the row's table: id, name and [LookupInclude] fields, ordered by name.</summary>
         private static List<IRow> ListRowLookup(Type rowType, RowFieldsBase fields, HttpContext context)
         {
             var query = new SqlQuery().From(fields);
@@ -90,24 +89,12 @@ namespace Serenity.Web
                 .Where(f => f.Property?.IsDefined(typeof(LookupIncludeAttribute)) == true)).Where(f => f is not null))
                 query.Select(field);
 
-            var tenantField = fields.FindByPropertyName("TenantId");
-            if (tenantField is not null)
-                query.Where(new Criteria(tenantField) == CurrentTenantId(context));
-
             using var connection = context.RequestServices.GetRequiredService<ISqlConnections>().NewByKey(fields.ConnectionKey);
             var list = (IList)typeof(SqlConnectionExtensions).GetMethod(nameof(SqlConnectionExtensions.List), new[] { typeof(IDbConnection), typeof(SqlQuery) })
                 .MakeGenericMethod(rowType).Invoke(null, new object[] { connection, query });
             var rows = list.Cast<IRow>();
             return fields.NameField is null ? rows.ToList() :
                 rows.OrderBy(r => r.GetFieldValue(fields.NameField)?.ToString(), StringComparer.CurrentCultureIgnoreCase).ToList();
-        }
-
-        private static object CurrentTenantId(HttpContext context)
-        {
-            var userId = context.User.GetIdentifier();
-            var definition = userId == null ? null : context.RequestServices.GetRequiredService<IUserRetrieveService>().ById(userId);
-            // no tenant known: a value no row has
-            return definition?.GetType().GetProperty("TenantId")?.GetValue(definition) ?? -1;
         }
 
         private static Type RowTypeOf(Type lookupType)

@@ -19,6 +19,9 @@ namespace Serenity.Reporting
     /// <summary>One header row (column titles), then one row per item; values are read by property name.</summary>
     public class ExcelExporter : IExcelExporter
     {
+        private static readonly Lazy<Dictionary<string, string>> texts = new(() =>
+            System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, string>>(Serenity.Web.LocalTexts.Json));
+
         public byte[] Export(IEnumerable rows, Type columnsType, List<string> exportColumns)
         {
             var columnProps = columnsType.GetProperties(BindingFlags.Public | BindingFlags.Instance);
@@ -33,8 +36,9 @@ namespace Serenity.Reporting
             for (var c = 0; c < columns.Count; c++)
             {
                 var name = columns[c].Name;
-                sheet.Cell(1, c + 1).Value = columns[c].GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ??
+                var title = columns[c].GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ??
                     rowType?.GetProperty(name)?.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? name;
+                sheet.Cell(1, c + 1).Value = texts.Value.TryGetValue(title, out var text) ? text : title;
             }
             sheet.Row(1).Style.Font.Bold = true;
 
@@ -61,7 +65,7 @@ namespace Serenity.Reporting
                 string s => s,
                 bool b => b,
                 DateTime d => d,
-                Enum e => e.ToString(),
+                Enum e => e.GetType().GetField(e.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? e.ToString(),
                 IConvertible n when n.GetTypeCode() >= TypeCode.SByte && n.GetTypeCode() <= TypeCode.Decimal => Convert.ToDouble(n),
                 _ => value.ToString()
             };

@@ -1,4 +1,4 @@
-import { EntityDialog } from "@serenity-is/corelib";
+import { EntityDialog, ToolButton } from "@serenity-is/corelib";
 import { KabkotaRow } from "./KabkotaRow";
 
 export class KabkotaDialog<P = {}> extends EntityDialog<KabkotaRow, P> {
@@ -7,4 +7,9 @@ export class KabkotaDialog<P = {}> extends EntityDialog<KabkotaRow, P> {
     protected override getFormKey() { return "ENotaris.Kabkota"; }
     protected override getRowDefinition() { return KabkotaRow; }
     protected override getService() { return "ENotaris/Kabkota"; }
+
+    /** Only shows a row of the read-only list: no save or delete buttons. */
+    protected override getToolbarButtons(): ToolButton[] {
+        return [];
+    }
 }

@@ -1,4 +1,4 @@
-import { EntityDialog } from "@serenity-is/corelib";
+import { EntityDialog, ToolButton } from "@serenity-is/corelib";
 import { ProvinsiRow } from "./ProvinsiRow";
 
 export class ProvinsiDialog<P = {}> extends EntityDialog<ProvinsiRow, P> {
@@ -7,4 +7,9 @@ export class ProvinsiDialog<P = {}> extends EntityDialog<ProvinsiRow, P> {
     protected override getFormKey() { return "ENotaris.Provinsi"; }
     protected override getRowDefinition() { return ProvinsiRow; }
     protected override getService() { return "ENotaris/Provinsi"; }
+
+    /** Only shows a row of the read-only list: no save or delete buttons. */
+    protected override getToolbarButtons(): ToolButton[] {
+        return [];
+    }
 }

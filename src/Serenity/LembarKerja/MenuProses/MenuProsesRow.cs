@@ -144,10 +144,10 @@ namespace Serenity.LembarKerja.MenuProses
 
         /// <summary>
         /// NotMapped means no column holds these files. Serenity loads and saves them as detail
-        /// rows of FilesRow, matched on FilesRow.IdModul against this row's id. MinSelectLevel List
+        /// rows of FilesRow, matched on FilesRow.IdModul against this row's id and NmMenu "menu_proses". MinSelectLevel List
         /// includes them in list queries, which costs one detail query per listing.
         /// </summary>
-        [DisplayName("Upload"), MasterDetailRelation(foreignKey: "IdModul"), NotMapped, MinSelectLevel(SelectLevel.List)]
+        [DisplayName("Upload"), MasterDetailRelation(foreignKey: "IdModul", FilterField = "NmMenu", FilterValue = "menu_proses"), NotMapped, MinSelectLevel(SelectLevel.List)]
         public List<FilesRow> FormUpload
         {
             get { return fields.FormUpload[this]; }

@@ -189,11 +189,11 @@ namespace Serenity.LembarKerja.MenuSuratKeluar
 
         /// <summary>
         /// NotMapped with MasterDetailRelation("IdModul"): the file list has no column here.
-        /// Serenity loads and saves FilesRow entries whose IdModul equals this row's Id.
+        /// Serenity loads and saves FilesRow entries whose IdModul equals this row's Id and NmMenu is "menu_surat_keluar".
         /// MinSelectLevel(Details) keeps it out of list queries, so it is filled only when a single
         /// record is retrieved.
         /// </summary>
-        [DisplayName("Upload"), MasterDetailRelation("IdModul"), NotMapped, MinSelectLevel(SelectLevel.Details)]
+        [DisplayName("Upload"), MasterDetailRelation("IdModul", FilterField = "NmMenu", FilterValue = "menu_surat_keluar"), NotMapped, MinSelectLevel(SelectLevel.Details)]
         public List<SerenityInduk.ENotaris.FilesRow> FormUpload
         {
             get { return fields.FormUpload[this]; }

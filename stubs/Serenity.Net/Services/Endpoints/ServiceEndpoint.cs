@@ -36,9 +36,9 @@ namespace Serenity.Services
             return options;
         }
 
-        internal static IActionResult ErrorResult(int statusCode, string code, string message)
+        internal static IActionResult ErrorResult(int statusCode, string code, string message, string arguments = null)
         {
-            return new JsonResult(new { Error = new { Code = code, Message = message } }, JsonOptions) { StatusCode = statusCode };
+            return new JsonResult(new { Error = new { Code = code, Message = message, Arguments = arguments } }, JsonOptions) { StatusCode = statusCode };
         }
 
         public override void OnActionExecuting(ActionExecutingContext context)
@@ -73,7 +73,7 @@ namespace Serenity.Services
             context.ExceptionHandled = true;
             if (exception is ValidationError validation)
             {
-                context.Result = ErrorResult(400, validation.ErrorCode ?? "Validation", validation.Message);
+                context.Result = ErrorResult(400, validation.ErrorCode ?? "Validation", validation.Message, validation.Arguments);
                 return;
             }
 

@@ -71,6 +71,16 @@ namespace Serenity.Services
                     .Invoke(null, BindingFlags.DoNotWrapExceptions, null, new[] { context, uow, f, masterId, row.GetFieldValue(f), isCreate }, null);
         }
 
+        /// <summary>Deletes the detail rows of every master-detail list of a master that is about to be deleted.</summary>
+        public static void DeleteDetails(IRequestContext context, IUnitOfWork uow, RowFieldsBase masterFields, object masterId)
+        {
+            foreach (var f in masterFields.AllFields.Where(x => x.Relation != null))
+                typeof(HandlerHelper).GetMethod(nameof(SaveDetailList), BindingFlags.NonPublic | BindingFlags.Static)
+                    .MakeGenericMethod(f.ValueType.GetGenericArguments()[0])
+                    .Invoke(null, BindingFlags.DoNotWrapExceptions, null, new[] { context, uow, f, masterId, null, false }, null);
+        }
+
+        /// <summary>With details == null, only deletes the existing details.</summary>
         private static void SaveDetailList<TDetail>(IRequestContext context, IUnitOfWork uow, Field field, object masterId,
             List<TDetail> details, bool isCreate) where TDetail : class, IRow, new()
         {
@@ -84,6 +94,7 @@ namespace Serenity.Services
                 var query = new SqlQuery().From(fields).Select(fields.IdField).Where(DetailCriteria(fields, relation, masterId));
                 SqlConnectionExtensions.Read(uow.Connection, uow.Transaction, query, () => new TDetail(), r => existing.Add(r.GetFieldValue(fields.IdField)));
             }
+            details ??= new List<TDetail>();
             var saver = (ISaveHandler<TDetail, SaveRequest<TDetail>, SaveResponse>)Create(context,
                 typeof(ISaveHandler<TDetail, SaveRequest<TDetail>, SaveResponse>), typeof(SaveRequestHandler<TDetail>));
             var kept = new HashSet<object>();
@@ -340,6 +351,7 @@ namespace Serenity.Services
                 if (f.Size > 0 && value is string s && s.Length > f.Size)
                     throw new ValidationError("Validation", f.PropertyName, "'" + f.Title + "' must be at most " + f.Size + " characters.");
             }
+            Serenity.Web.UploadStorage.MoveTemporaryFiles(Context, uow, Row, Old);
             var p = new List<object>();
             if (isCreate)
             {
@@ -410,6 +422,7 @@ namespace Serenity.Services
                 throw DataValidation.EntityNotFoundError(new TRow(), id, Localizer);
             ValidateRequest();
             OnBeforeDelete();
+            HandlerHelper.DeleteDetails(Context, uow, fields, Row.GetFieldValue(fields.IdField));
             var p = new List<object>();
             HandlerHelper.Execute(uow, "DELETE FROM `" + fields.TableName + "` WHERE `" + fields.IdField.Name + "` = " + BaseCriteria.Param(p, id), p);
             HandlerHelper.ExpireCache(Context, uow, fields);
