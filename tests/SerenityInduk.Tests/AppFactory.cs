@@ -25,6 +25,7 @@ public class AppFactory : WebApplicationFactory<Program>
 
         Environment.SetEnvironmentVariable("ConnectionStrings__Default", ConnectionString);
         Environment.SetEnvironmentVariable("ConnectionStrings__eNotaris", ConnectionString);
+        StartServer();
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)

@@ -170,6 +170,7 @@ namespace Serenity.ComponentModel
         public MultipleFileUploadEditorAttribute()
             : base("MultipleFileUpload")
         {
+            SetOption("jsonEncodeValue", true);
         }
 
         public string FilenameFormat { get; set; }
