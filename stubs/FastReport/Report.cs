@@ -1,4 +1,4 @@
-// Stand-in for FastReport's Report: loads a plain .frx template, runs its SQL and lays out its texts.
+// Stand-in for FastReport's Report: loads a plain .frx template, runs its SQL and lays out its texts (Indonesian formats).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,7 +18,7 @@ namespace FastReport
     public class Report
     {
         private static readonly Regex Expression = new Regex(@"\[([^\[\]]+)\]");
-        private static readonly Regex TerbilangCall = new Regex(@"^Terbilang\((.+)\)$");
+        private static readonly CultureInfo Indonesian = CreateIndonesian();
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private XElement page;
 
@@ -150,10 +150,6 @@ namespace FastReport
 
         private object Evaluate(string expression, string bandSource, Dictionary<string, object> bandRow)
         {
-            var call = TerbilangCall.Match(expression);
-            if (call.Success)
-                return Terbilang.Words(ToNumber(Evaluate(call.Groups[1].Value.Trim(), bandSource, bandRow)));
-
             var dot = expression.IndexOf('.');
             if (dot > 0)
             {
@@ -188,13 +184,29 @@ namespace FastReport
             if (value == null)
                 return "";
             if (string.IsNullOrEmpty(format))
-                return Convert.ToString(value, Terbilang.Indonesian);
+                return Convert.ToString(value, Indonesian);
             if (value is string s)
             {
                 var number = ToNumber(s);
-                return number == null ? s : number.Value.ToString(format, Terbilang.Indonesian);
+                return number == null ? s : number.Value.ToString(format, Indonesian);
             }
-            return value is IFormattable f ? f.ToString(format, Terbilang.Indonesian) : value.ToString();
+            return value is IFormattable f ? f.ToString(format, Indonesian) : value.ToString();
+        }
+
+        private static CultureInfo CreateIndonesian()
+        {
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberGroupSeparator = ".";
+            culture.NumberFormat.NumberDecimalSeparator = ",";
+            var months = new[]
+            {
+                "Januari", "Februari", "Maret", "April", "Mei", "Juni", "Juli",
+                "Agustus", "September", "Oktober", "November", "Desember", ""
+            };
+            culture.DateTimeFormat.MonthNames = months;
+            culture.DateTimeFormat.MonthGenitiveNames = months;
+            culture.DateTimeFormat.DayNames = new[] { "Minggu", "Senin", "Selasa", "Rabu", "Kamis", "Jumat", "Sabtu" };
+            return culture;
         }
     }
 

@@ -26,6 +26,11 @@ export abstract class GridEditorDialog<TEntity, P = {}> extends EntityDialog<TEn
         return super.getToolbarButtons().filter(x => !x.cssClass?.includes("apply-changes"));
     }
 
+    /** The edited row keeps the fields its form does not show (e.g. its Id), so the server updates it in place. */
+    protected override getSaveEntity(): TEntity {
+        return Object.assign({}, this.entity, super.getSaveEntity());
+    }
+
     protected override saveHandler(options: ServiceOptions<SaveResponse>): PromiseLike<SaveResponse> {
         this.onSave?.(options);
         return Promise.resolve({});

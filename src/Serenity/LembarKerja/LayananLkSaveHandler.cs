@@ -20,6 +20,8 @@ namespace Serenity.LembarKerja
             base.BeforeSave();
 
          var user = User.GetUserDefinition<UserDefinition>(UserRetriever);
+            if (IsCreate)
+                Row.TenantId = user.TenantId;
         }
 
     }

@@ -33,6 +33,7 @@ namespace Serenity.ProfileNotaris
             // the other as well.
             if (IsCreate)
             {
+                Row.TenantId = user.TenantId;
                 Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 // The signed-in user's identifier must parse as an int, otherwise the save throws
                 // before anything is written.

@@ -7,3 +7,6 @@ INSERT IGNORE INTO `setting` (`Id`, `NamaNotaris`, `Pejabat`, `Alamat`, `Provins
 -- User 1 of tenant 1 (holds every permission). Status 0 = Aktif.
 INSERT IGNORE INTO `users` (`UserId`, `Username`, `DisplayName`, `Email`, `PasswordHash`, `PasswordSalt`, `TenantId`, `Status`) VALUES
 (1, 'admin', 'Administrator', NULL, 'KbcejG6YksjbLQCU1U3T4JWlHrZvc5ECogsllxOF+nA=', 'kMu/7Lf0n/xvCg0EfES8jA==', 1, 0);
+
+-- Tenant 1's first role, so the forms whose access list is required have one to choose.
+INSERT IGNORE INTO `roles` (`RoleId`, `RoleName`, `TenantId`) VALUES (1, 'Administrator', 1);

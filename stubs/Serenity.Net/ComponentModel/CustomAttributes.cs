@@ -171,6 +171,7 @@ namespace Serenity.ComponentModel
             : base("MultipleFileUpload")
         {
             SetOption("jsonEncodeValue", true);
+            SetOption("allowNonImage", true);
         }
 
         public string FilenameFormat { get; set; }

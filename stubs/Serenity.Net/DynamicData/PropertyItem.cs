@@ -32,6 +32,9 @@ namespace Serenity.Web
         public bool? EditLink { get; set; }
         public int? SortOrder { get; set; }
         public bool? QuickFilter { get; set; }
+        public string FilteringType { get; set; }
+        public Dictionary<string, object> FilteringParams { get; set; }
+        public string FilteringIdField { get; set; }
         public Dictionary<string, object> QuickFilterParams { get; set; }
         public string QuickFilterCssClass { get; set; }
     }

@@ -106,6 +106,24 @@ namespace Serenity.Web
                 {
                     item.QuickFilter = true;
                     item.QuickFilterCssClass = quickFilter.CssClass;
+                    // the quick filter is drawn by the field's editor kind
+                    item.FilteringType = item.EditorType switch
+                    {
+                        "Lookup" or "Enum" or "Date" or "DateTime" or "Boolean" or "Integer" or "Decimal" or "String" => item.EditorType,
+                        "RadioButton" => "Enum",
+                        null => null,
+                        var key when key.EndsWith("DatePickerEditor") => "Date",
+                        var key when key.EndsWith("DateTimeEditor") => "DateTime",
+                        _ => "Editor"
+                    };
+                    item.FilteringParams = item.FilteringType == "Editor" ?
+                        new Dictionary<string, object>(item.EditorParams ?? new()) { ["editorType"] = item.EditorType } : item.EditorParams;
+                    // a lookup filter on a joined text field filters by the foreign key that makes the join
+                    var alias = rowProperty?.GetCustomAttribute<OriginAttribute>()?.Join ??
+                        rowProperty?.GetCustomAttribute<ExpressionAttribute>()?.Value.Split('.')[0];
+                    if (item.FilteringType == "Lookup" && alias != null)
+                        item.FilteringIdField = rowProperty.DeclaringType.GetProperties()
+                            .FirstOrDefault(x => x.GetCustomAttribute<LeftJoinAttribute>()?.Alias == alias)?.Name;
                 }
 
                 foreach (var option in property.GetCustomAttributes<QuickFilterOptionAttribute>()

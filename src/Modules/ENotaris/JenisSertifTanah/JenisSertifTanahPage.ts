@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { JenisSertifTanahGrid } from "./JenisSertifTanahGrid";
+
+export default () => gridPageInit(JenisSertifTanahGrid);

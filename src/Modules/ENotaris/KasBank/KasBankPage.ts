@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { KasBankGrid } from "./KasBankGrid";
+
+export default () => gridPageInit(KasBankGrid);

@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { LayananLkGrid } from "./LayananLkGrid";
+
+export default () => gridPageInit(LayananLkGrid);

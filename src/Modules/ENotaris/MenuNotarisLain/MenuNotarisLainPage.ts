@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { MenuNotarisLainGrid } from "./MenuNotarisLainGrid";
+
+export default () => gridPageInit(MenuNotarisLainGrid);

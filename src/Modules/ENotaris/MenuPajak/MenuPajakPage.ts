@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { MenuPajakGrid } from "./MenuPajakGrid";
+
+export default () => gridPageInit(MenuPajakGrid);

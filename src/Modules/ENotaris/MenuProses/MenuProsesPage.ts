@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { MenuProsesGrid } from "./MenuProsesGrid";
+
+export default () => gridPageInit(MenuProsesGrid);

@@ -1,0 +1,4 @@
+import { gridPageInit } from "@serenity-is/corelib";
+import { PartnerGrid } from "./PartnerGrid";
+
+export default () => gridPageInit(PartnerGrid);
