@@ -65,4 +65,14 @@ public class SignInTests(AppFactory app)
         Assert.Equal("/Account/Signout", after.Headers.Location.OriginalString);
         Assert.NotEqual("/Account/Signout", (await second.GetAsync("/ENotaris/Kecamatan")).Headers.Location?.OriginalString);
     }
+
+    [Fact]
+    public async Task KeyGrantsTheKeysItImplies()
+    {
+        AppFactory.AddUser("staf2", "Rahasia#1", 1, 0, "Klien:Modify");
+        var client = app.NewClient();
+        await AppFactory.SignIn(client, "staf2", "Rahasia#1");
+        Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/ENotaris/KlienNotaris/Klien")).StatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync("/ENotaris/Partner")).StatusCode);
+    }
 }

@@ -4,6 +4,9 @@ using Serenity;
 using Serenity.Abstractions;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Serenity.ComponentModel;
 
 namespace SerenityInduk.Administration
 {
@@ -52,6 +55,12 @@ namespace SerenityInduk.Administration
     /// </summary>
     public class PermissionService : IPermissionService
     {
+        private static readonly Lazy<ILookup<string, string>> Implicit = new(() => typeof(Cfg).Assembly.GetTypes()
+            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static))
+            .Where(f => f.IsLiteral && f.FieldType == typeof(string))
+            .SelectMany(f => f.GetCustomAttributes<ImplicitPermissionAttribute>(), (f, a) => ((string)f.GetRawConstantValue(), a.Value))
+            .ToLookup(x => x.Item1, x => x.Value));
+
         private readonly IHttpContextAccessor accessor;
         private HashSet<string> granted;
 
@@ -82,6 +91,10 @@ namespace SerenityInduk.Administration
                 using var reader = command.ExecuteReader();
                 while (reader.Read())
                     granted.Add(reader.GetString(0));
+
+                // a key also grants the keys its [ImplicitPermission] attributes name
+                foreach (var key in granted.ToList())
+                    granted.UnionWith(Implicit.Value[key]);
             }
 
             return granted.Contains(permission);
