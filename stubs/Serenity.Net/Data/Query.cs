@@ -107,13 +107,12 @@ namespace Serenity.Data
             if (n == 2 && e[0].ValueKind == JsonValueKind.String)
             {
                 var op = e[0].GetString().ToLowerInvariant();
-                var c = Parse(e[1], fields);
                 return op switch
                 {
                     "is null" => new Criteria(p => Operand(e[1], fields, p) + " IS NULL"),
                     "is not null" => new Criteria(p => Operand(e[1], fields, p) + " IS NOT NULL"),
-                    "not" => !c,
-                    "()" => c,
+                    "not" => !Parse(e[1], fields),
+                    "()" => Parse(e[1], fields),
                     _ => throw new ValidationError("InvalidCriteria", "Invalid criteria operator: " + op)
                 };
             }

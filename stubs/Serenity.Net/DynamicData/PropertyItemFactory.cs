@@ -68,7 +68,7 @@ namespace Serenity.Web
                 Placeholder = Attr<PlaceholderAttribute>()?.Value,
                 CssClass = Attr<CssClassAttribute>()?.Value,
                 HeaderCssClass = Attr<HeaderCssClassAttribute>()?.Value,
-                LabelWidth = Attr<LabelWidthAttribute>() is LabelWidthAttribute labelWidth ? labelWidth.Value + "px" : null,
+                LabelWidth = Attr<LabelWidthAttribute>() is LabelWidthAttribute labelWidth ? (labelWidth.Value == 0 ? "0" : labelWidth.Value + "px") : null,
                 ReadOnly = Attr<ReadOnlyAttribute>()?.IsReadOnly == true ? true : null,
                 Insertable = Attr<InsertableAttribute>()?.Value == false ? false : null,
                 Updatable = Attr<UpdatableAttribute>()?.Value == false ? false : null,

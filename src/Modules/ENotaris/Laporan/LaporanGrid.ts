@@ -4,6 +4,7 @@ import "../../Common/Enums/MenuAktaEnum";
 import "../../Common/Enums/yaTidakEnum";
 import { excelExportButton } from "../../Common/ExcelExportButton";
 import "../../Common/JenisAktaFormatter";
+import "../../Common/KeuanganLKFormatter";
 import "../../Common/KlienFormatter";
 import "../../Common/KlienListFormatter";
 import "../../Common/MenuPajakFormatter";

@@ -1,11 +1,13 @@
-import { Fluent, PropertyGrid, getFormAsync, gridPageInit } from "@serenity-is/corelib";
+import { Fluent, PropertyGrid, getFormAsync } from "@serenity-is/corelib";
 import { LaporanGrid, LaporanGridOptions } from "./LaporanGrid";
 
 /** The deed list and reports pages: the form's PilihMenu picks one of the menus, and the grid below shows that
  * menu's list (before a pick, the list of `first` when given). */
 export async function laporanMenuPageInit(formKey: string, menus: LaporanGridOptions[], first?: LaporanGridOptions) {
-    const form = new PropertyGrid({ element: "#PilihMenuDiv", items: await getFormAsync(formKey) }).init();
-    const pilihMenu = form.get_editors()[form.get_items().findIndex(x => x.name === "PilihMenu")] as any;
+    // the form's hidden placeholders (grid1, grid) carry nothing: only the menu selector is shown
+    const items = (await getFormAsync(formKey)).filter(x => x.visible !== false);
+    const form = new PropertyGrid({ element: "#PilihMenuDiv", items }).init();
+    const pilihMenu = form.get_editors()[items.findIndex(x => x.name === "PilihMenu")] as any;
     const gridDiv = document.getElementById("GridDiv");
     let grid: LaporanGrid;
 
@@ -15,8 +17,9 @@ export async function laporanMenuPageInit(formKey: string, menus: LaporanGridOpt
         if (!options)
             return;
         const element = document.createElement("div");
+        element.style.height = "calc(100vh - 150px)"; // the page height below the menu selector
         gridDiv.append(element);
-        grid = gridPageInit(LaporanGrid, { element, ...options });
+        grid = new LaporanGrid({ element, ...options }).init();
     };
 
     Fluent.on(pilihMenu.domNode, "change", () => {

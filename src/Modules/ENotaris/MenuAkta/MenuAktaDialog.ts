@@ -1,6 +1,7 @@
 import { EntityDialog } from "@serenity-is/corelib";
 import "../../Common/Enums/MenuAktaEnum";
 import "../Klien/KlienDialog";
+import "../LembarKerja/LembarKerjaRowDialog";
 import { MenuAktaRow } from "./MenuAktaRow";
 
 export class MenuAktaDialog<P = {}> extends EntityDialog<MenuAktaRow, P> {
