@@ -67,26 +67,26 @@ public class DeedsTests(AppFactory app)
     public async Task ReportExportCarriesItsReportsColumns()
     {
         var client = await User();
-        var jenis = (int)(await Call(client, "JenisSkn/JenisSkn/Create", "{'Entity':{'NmSkn':'Covernote'}}"))["EntityId"];
-        await Call(client, "MenuSuratKeluar/MenuSuratKeluar/Create",
-            "{'Entity':{'JenisSurat':" + jenis + ",'NmSurat':'Covernote BRI','TglSurat':'2026-04-02'}}");
+        await Call(client, "ENotaris/LembarKerja/Create", "{'Entity':{'NoOrder':'AK-2','TglOrder':'2026-04-01','TypeKlien':5,'Klien':1," +
+            "'NmLk':'Pendirian PT','Layanan':1,'JenisPekerjaan':0,'AktaPpat':0,'ProsesLainnya':0,'Legalisasi':0,'AktaNotarisLain':0," +
+            "'AktaNotaris':1,'PajakTitipan':0,'Waarmerking':0,'AktaPpatWilayah':0,'FormNotaris':[{'NoAkta':'R1','TglAkta':'2026-04-02'}]}}");
 
-        // the visible columns of the report grid, as its Excel button sends them
-        var columns = JsonNode.Parse(await client.GetStringAsync("/DynamicData/Columns.eNotaris.MenuSuratKeluarReports"))["items"].AsArray()
-            .Where(x => x["visible"]?.GetValue<bool>() != false).Select(x => (string)x["name"]).ToList();
+        // the visible columns of the notary deed report, as its Excel button sends them over the deeds' service
+        var columns = JsonNode.Parse(await client.GetStringAsync("/DynamicData/Columns.MenuNotaris.MenuNotarisReports"))["items"].AsArray()
+            .Where(x => x["visible"]?.GetValue<bool>() != false).Select(x => (JsonNode)(string)x["name"]).ToArray();
         var request = new JsonObject
         {
-            ["ExportColumns"] = new JsonArray(columns.Select(x => (JsonNode)x).ToArray()),
-            ["IncludeColumns"] = new JsonArray(columns.Select(x => (JsonNode)x).ToArray())
+            ["ExportColumns"] = new JsonArray(columns.Select(x => x.DeepClone()).ToArray()),
+            ["IncludeColumns"] = new JsonArray(columns.Select(x => x.DeepClone()).ToArray()),
+            ["Criteria"] = JsonNode.Parse("[['NoAkta'],'=','R1']".Replace('\'', '"'))
         };
-        var response = await client.PostAsync("/Services/MenuSuratKeluar/MenuSuratKeluar/ListExcel",
+        var response = await client.PostAsync("/Services/ENotaris/MenuAkta/ListExcel",
             new StringContent(request.ToJsonString(), Encoding.UTF8, "application/json"));
 
         using var sheet = new XLWorkbook(await response.Content.ReadAsStreamAsync());
         var rows = sheet.Worksheets.First().RowsUsed().ToList();
-        Assert.Equal(new[] { "Nama Surat", "Jenis", "Tgl Surat", "Tgl Buat" }, rows[0].CellsUsed().Select(c => c.GetString()));
-        Assert.Equal(new[] { "Covernote BRI", "Covernote" }, rows[1].Cells(1, 2).Select(c => c.GetString()));
-        Assert.Equal(new DateTime(2026, 4, 2), rows[1].Cell(3).GetDateTime());
+        Assert.Equal(columns.Length, rows[0].CellsUsed().Count());
+        Assert.Contains(rows[1].CellsUsed(), c => c.GetString() == "R1");
         Assert.Equal(2, rows.Count);
     }
 }

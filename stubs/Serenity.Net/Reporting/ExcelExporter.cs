@@ -26,8 +26,10 @@ namespace Serenity.Reporting
         {
             var columnProps = columnsType.GetProperties(BindingFlags.Public | BindingFlags.Instance);
             var rowType = columnsType.GetCustomAttribute<BasedOnRowAttribute>()?.RowType;
+            // a requested column that the Columns class lacks is taken from its row
             var columns = exportColumns != null && exportColumns.Count > 0
-                ? exportColumns.Select(n => columnProps.FirstOrDefault(p => string.Equals(p.Name, n, StringComparison.OrdinalIgnoreCase)))
+                ? exportColumns.Select(n => columnProps.FirstOrDefault(p => string.Equals(p.Name, n, StringComparison.OrdinalIgnoreCase)) ??
+                    rowType?.GetProperty(n, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase))
                     .Where(p => p != null).ToList()
                 : columnProps.Where(p => p.GetCustomAttribute<HiddenAttribute>() == null).ToList();
 
