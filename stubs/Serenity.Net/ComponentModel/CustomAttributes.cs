@@ -4,10 +4,10 @@ using System.Collections.Generic;
 
 namespace Serenity.ComponentModel
 {
-    /// <summary>A client formatter key with its options (option names as the client reads them).</summary>
-    public abstract class CustomFormatterAttribute : Attribute
+    /// <summary>A client type key with its options (option names as the client reads them).</summary>
+    public abstract class ClientTypeAttribute : Attribute
     {
-        protected CustomFormatterAttribute(string key)
+        protected ClientTypeAttribute(string key)
         {
             Key = key;
         }
@@ -26,25 +26,21 @@ namespace Serenity.ComponentModel
         }
     }
 
-    /// <summary>A client editor key with its options (option names as the client reads them).</summary>
-    public abstract class CustomEditorAttribute : Attribute
+    /// <summary>A client formatter key with its options.</summary>
+    public abstract class CustomFormatterAttribute : ClientTypeAttribute
+    {
+        protected CustomFormatterAttribute(string key)
+            : base(key)
+        {
+        }
+    }
+
+    /// <summary>A client editor key with its options.</summary>
+    public abstract class CustomEditorAttribute : ClientTypeAttribute
     {
         protected CustomEditorAttribute(string key)
+            : base(key)
         {
-            Key = key;
-        }
-
-        public string Key { get; }
-        public Dictionary<string, object> Options { get; } = new Dictionary<string, object>();
-
-        protected T GetOption<T>(string key)
-        {
-            return Options.TryGetValue(key, out var value) && value != null ? (T)value : default;
-        }
-
-        protected void SetOption(string key, object value)
-        {
-            Options[key] = value;
         }
     }
 
