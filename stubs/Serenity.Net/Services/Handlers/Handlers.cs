@@ -154,12 +154,10 @@ namespace Serenity.Services
         }
     }
 
-    public class ListRequestHandler<TRow, TListRequest, TListResponse> : IListHandler<TRow, TListRequest, TListResponse>
-        where TRow : class, IRow, new()
-        where TListRequest : ListRequest
-        where TListResponse : ListResponse<TRow>, new()
+    /// <summary>What every request handler has: its context, user, texts, request and response.</summary>
+    public abstract class RequestHandlerBase<TRequest, TResponse>
     {
-        public ListRequestHandler(IRequestContext context)
+        protected RequestHandlerBase(IRequestContext context)
         {
             Context = context ?? throw new ArgumentNullException(nameof(context));
         }
@@ -167,9 +165,21 @@ namespace Serenity.Services
         public IRequestContext Context { get; }
         public ClaimsPrincipal User => Context.User;
         public ITextLocalizer Localizer => Context.Localizer;
+        public TRequest Request { get; protected set; }
+        public TResponse Response { get; protected set; }
+    }
+
+    public class ListRequestHandler<TRow, TListRequest, TListResponse> : RequestHandlerBase<TListRequest, TListResponse>, IListHandler<TRow, TListRequest, TListResponse>
+        where TRow : class, IRow, new()
+        where TListRequest : ListRequest
+        where TListResponse : ListResponse<TRow>, new()
+    {
+        public ListRequestHandler(IRequestContext context)
+            : base(context)
+        {
+        }
+
         public IDbConnection Connection { get; private set; }
-        public TListRequest Request { get; private set; }
-        public TListResponse Response { get; private set; }
 
         public TListResponse List(IDbConnection connection, TListRequest request)
         {
@@ -253,22 +263,17 @@ namespace Serenity.Services
         public ListRequestHandler(IRequestContext context) : base(context) { }
     }
 
-    public class RetrieveRequestHandler<TRow, TRetrieveRequest, TRetrieveResponse> : IRetrieveHandler<TRow, TRetrieveRequest, TRetrieveResponse>
+    public class RetrieveRequestHandler<TRow, TRetrieveRequest, TRetrieveResponse> : RequestHandlerBase<TRetrieveRequest, TRetrieveResponse>, IRetrieveHandler<TRow, TRetrieveRequest, TRetrieveResponse>
         where TRow : class, IRow, new()
         where TRetrieveRequest : RetrieveRequest
         where TRetrieveResponse : RetrieveResponse<TRow>, new()
     {
         public RetrieveRequestHandler(IRequestContext context)
+            : base(context)
         {
-            Context = context ?? throw new ArgumentNullException(nameof(context));
         }
 
-        public IRequestContext Context { get; }
-        public ClaimsPrincipal User => Context.User;
-        public ITextLocalizer Localizer => Context.Localizer;
         public IDbConnection Connection { get; private set; }
-        public TRetrieveRequest Request { get; private set; }
-        public TRetrieveResponse Response { get; private set; }
         public TRow Row { get; private set; }
 
         public TRetrieveResponse Retrieve(IDbConnection connection, TRetrieveRequest request)
@@ -296,23 +301,18 @@ namespace Serenity.Services
         public RetrieveRequestHandler(IRequestContext context) : base(context) { }
     }
 
-    public class SaveRequestHandler<TRow, TSaveRequest, TSaveResponse> : ISaveHandler<TRow, TSaveRequest, TSaveResponse>
+    public class SaveRequestHandler<TRow, TSaveRequest, TSaveResponse> : RequestHandlerBase<TSaveRequest, TSaveResponse>, ISaveHandler<TRow, TSaveRequest, TSaveResponse>
         where TRow : class, IRow, new()
         where TSaveRequest : SaveRequest<TRow>
         where TSaveResponse : SaveResponse, new()
     {
         public SaveRequestHandler(IRequestContext context)
+            : base(context)
         {
-            Context = context ?? throw new ArgumentNullException(nameof(context));
         }
 
-        public IRequestContext Context { get; }
-        public ClaimsPrincipal User => Context.User;
-        public ITextLocalizer Localizer => Context.Localizer;
         public IUnitOfWork UnitOfWork { get; private set; }
         public IDbConnection Connection => UnitOfWork?.Connection;
-        public TSaveRequest Request { get; private set; }
-        public TSaveResponse Response { get; private set; }
         public TRow Row { get; protected set; }
         public TRow Old { get; private set; }
         public bool IsCreate { get; private set; }
@@ -392,23 +392,18 @@ namespace Serenity.Services
         public SaveRequestHandler(IRequestContext context) : base(context) { }
     }
 
-    public class DeleteRequestHandler<TRow, TDeleteRequest, TDeleteResponse> : IDeleteHandler<TRow, TDeleteRequest, TDeleteResponse>
+    public class DeleteRequestHandler<TRow, TDeleteRequest, TDeleteResponse> : RequestHandlerBase<TDeleteRequest, TDeleteResponse>, IDeleteHandler<TRow, TDeleteRequest, TDeleteResponse>
         where TRow : class, IRow, new()
         where TDeleteRequest : DeleteRequest
         where TDeleteResponse : DeleteResponse, new()
     {
         public DeleteRequestHandler(IRequestContext context)
+            : base(context)
         {
-            Context = context ?? throw new ArgumentNullException(nameof(context));
         }
 
-        public IRequestContext Context { get; }
-        public ClaimsPrincipal User => Context.User;
-        public ITextLocalizer Localizer => Context.Localizer;
         public IUnitOfWork UnitOfWork { get; private set; }
         public IDbConnection Connection => UnitOfWork?.Connection;
-        public TDeleteRequest Request { get; private set; }
-        public TDeleteResponse Response { get; private set; }
         public TRow Row { get; private set; }
 
         public TDeleteResponse Delete(IUnitOfWork uow, TDeleteRequest request)
