@@ -134,6 +134,7 @@ public class ServiceTests(AppFactory app)
         Assert.Equal(HttpStatusCode.BadRequest, refused.Status);
         Assert.Equal("Validation", (string)refused.Body["Error"]["Code"]);
         Assert.Equal("NmLengkap", (string)refused.Body["Error"]["Arguments"]);
+        Assert.Equal("NmAkun", (string)(await Call(client, "ENotaris/KasBank/Create", "{'Entity':{'JenisBank':0}}")).Body["Error"]["Arguments"]);
 
         var id = await Create(client, "ENotaris/Klien", "{'NmLengkap':'Budi','NoWa':'0812'}");
         var logs = AppFactory.Scalar("SELECT COUNT(*) FROM log_note");
@@ -141,6 +142,14 @@ public class ServiceTests(AppFactory app)
         Assert.Equal(logs, AppFactory.Scalar("SELECT COUNT(*) FROM log_note"));
         Assert.Equal("0812", AppFactory.Scalar("SELECT NoWA FROM klien WHERE Id=@id", ("@id", id)));
         await Call(client, "ENotaris/Klien/Delete", "{'EntityId':" + id + "}");
+    }
+
+    [Fact]
+    public async Task BankClientSavedWithAnEmptyBranchIsNamedWithoutIt()
+    {
+        var client = await Client("admin", "Notaris#2026");
+        var id = await Create(client, "ENotaris/KlienKeuangan", "{'NamaLk':'Adira','Cabang':''}");
+        Assert.Equal("Adira", AppFactory.Scalar("SELECT DisplayLK FROM klien_keuangan WHERE Id=@id", ("@id", id)));
     }
 
     [Fact]

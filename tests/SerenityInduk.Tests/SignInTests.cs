@@ -32,6 +32,14 @@ public class SignInTests(AppFactory app)
         Assert.Equal("/Account/Login", (await client.GetAsync("/")).Headers.Location.OriginalString);
     }
 
+    [Fact]
+    public async Task SignedOutDashboardVisitGoesToLogin()
+    {
+        var response = await app.NewClient().GetAsync("/Keuangan/Dashboard/Index");
+        Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
+        Assert.Contains("/Account/Login?ReturnUrl=%2FKeuangan%2FDashboard%2FIndex", response.Headers.Location.OriginalString);
+    }
+
     [Theory]
     [InlineData("admin", "salah")]
     [InlineData("admin", "")]

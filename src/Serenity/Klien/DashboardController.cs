@@ -10,6 +10,7 @@ using System.Linq;
 namespace Serenity.Klien
 {
     [Route("Klien/Dashboard/[action]")]
+    [Microsoft.AspNetCore.Authorization.Authorize]
     [LoginLimit]
     public class DashboardController : Controller
     {

@@ -15,6 +15,7 @@ namespace Serenity.LembarKerja
     /// <summary>
     /// Every action needs a login. The route exposes Index as LembarKerja/Dashboard/Index.
     /// </summary>
+    [Microsoft.AspNetCore.Authorization.Authorize]
     [LoginLimit, Route("LembarKerja/Dashboard/[action]")]
 
     public class DashboardController : Controller

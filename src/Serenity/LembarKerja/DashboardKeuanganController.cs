@@ -34,6 +34,7 @@ namespace Serenity.LembarKerja
     /// client list.
     /// </summary>
     [Route("Keuangan/Dashboard/[action]")]
+    [Authorize]
     [LoginLimit]
     public class DashboardKeuanganController : Controller
     {       

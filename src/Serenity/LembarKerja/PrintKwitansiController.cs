@@ -17,6 +17,7 @@ using Microsoft.AspNetCore.Mvc;
 namespace Serenity.LembarKerja
 {
     [Route("LembarKerja/Print/Kwitansi/[action]")]
+    [Microsoft.AspNetCore.Authorization.Authorize]
     [SerenityInduk.Membership.Pages.LoginLimit]
     public class PrintKwitansiController : Controller
     {

@@ -17,6 +17,7 @@ using Microsoft.AspNetCore.Mvc;
 namespace Serenity.LembarKerja
 {
     [Route("LembarKerja/Print/Tagihan/[action]")]
+    [Microsoft.AspNetCore.Authorization.Authorize]
     [SerenityInduk.Membership.Pages.LoginLimit]
     public class PrintTagihanController : Controller
     {

@@ -48,6 +48,10 @@ namespace Serenity.Web
                 return Challenge();
             var root = UploadStorage.Root(HttpContext.RequestServices);
             var full = UploadStorage.Inside(root, path ?? "");
+            // An image's thumbnail (name_t.jpg beside it, as the client asks for one) is served as the image itself.
+            if (full != null && !System.IO.File.Exists(full) && full.EndsWith("_t.jpg", StringComparison.Ordinal))
+                full = new[] { ".jpg", ".jpeg", ".gif", ".png", ".webp" }.SelectMany(e => new[] { e, e.ToUpperInvariant() })
+                    .Select(e => full[..^6] + e).FirstOrDefault(System.IO.File.Exists) ?? full;
             if (full == null || !System.IO.File.Exists(full))
                 return NotFound();
             if (!new FileExtensionContentTypeProvider().TryGetContentType(full, out var contentType))

@@ -339,6 +339,14 @@ namespace Serenity.Services
                     throw DataValidation.EntityNotFoundError(Row, id, Localizer);
                 Row.SetFieldValue(idField, id);
             }
+            foreach (var f in fields.AllFields.Where(f => Row.IsAssigned(f) && Row.GetFieldValue(f) is string))
+            {
+                var trimmed = ((string)Row.GetFieldValue(f)).Trim();
+                Row.SetFieldValue(f, trimmed.Length == 0 ? null : trimmed);
+            }
+            foreach (var f in fields.AllFields.Where(f => f.IsTableField && f.IsNotNull && !f.IsIdentity &&
+                (isCreate ? f.Insertable : f.Updatable && Row.IsAssigned(f)) && Row.GetFieldValue(f) == null))
+                throw new ValidationError("Validation", f.PropertyName, "'" + f.Title + "' is required.");
             ValidateRequest();
             BeforeSave();
             var columns = fields.AllFields.Where(f => f.IsTableField && Row.IsAssigned(f) && !f.IsIdentity &&
@@ -346,8 +354,6 @@ namespace Serenity.Services
             foreach (var f in fields.AllFields.Where(f => f.IsTableField && !f.IsIdentity && (isCreate ? f.Insertable : columns.Contains(f))))
             {
                 var value = Row.GetFieldValue(f);
-                if (f.IsNotNull && (value == null || value is string e && e.Trim().Length == 0))
-                    throw new ValidationError("Validation", f.PropertyName, "'" + f.Title + "' is required.");
                 if (f.Size > 0 && value is string s && s.Length > f.Size)
                     throw new ValidationError("Validation", f.PropertyName, "'" + f.Title + "' must be at most " + f.Size + " characters.");
             }
