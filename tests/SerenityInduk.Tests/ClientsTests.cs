@@ -67,14 +67,23 @@ public class ClientsTests(AppFactory app)
         var client = await Admin();
         var before = await Counts(client, "");
         var ids = new List<int>();
-        foreach (var (jenis, tglBuat) in new[] { (0, (string)null), (1, null), (2, "2025-03-10T10:00:00"), (0, "2025-03-01T08:00:00") })
+        var lastDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddHours(-14).ToString("s");
+        foreach (var (jenis, tglBuat) in new[] { (0, (string)null), (1, null), (0, lastDay), (2, "2025-03-10T10:00:00"), (0, "2025-03-01T08:00:00") })
             ids.Add(await Create(client, new JsonObject { ["JenisKlien"] = jenis, ["NmLengkap"] = "Dash", ["DisplayName"] = "Dash",
                 ["NoWa"] = "1", ["TglBuat"] = tglBuat }));
 
         // total, pribadi, bank, perusahaan, total of the kinds
-        Assert.Equal(new[] { 2, 1, 1, 0, 2 }, (await Counts(client, "")).Zip(before, (a, b) => a - b));
+        var month = await Counts(client, "");
+        Assert.Equal(new[] { 3, 2, 1, 0, 3 }, month.Zip(before, (a, b) => a - b));
         Assert.Equal(new[] { 2, 1, 0, 1, 2 }, await Counts(client, "?tglMulai=2025-03-01&tglBerakhir=2025-03-10"));
         Assert.Equal(new[] { 1, 1, 0, 0, 1 }, await Counts(client, "?tglMulai=2025-03-01&tglBerakhir=2025-03-09"));
+        // a range with a missing or unreadable date is the month; another office sees none of these
+        Assert.Equal(month, await Counts(client, "?tglMulai=2025-03-01"));
+        Assert.Equal(month, await Counts(client, "?tglMulai=2025-03-01&tglBerakhir=kemarin"));
+        AppFactory.AddUser("dash_t3", "Rahasia#3", 3, 0, "Klien:View");
+        var other = app.NewClient();
+        await AppFactory.SignIn(other, "dash_t3", "Rahasia#3");
+        Assert.Equal(new[] { 0, 0, 0, 0, 0 }, await Counts(other, ""));
 
         foreach (var id in ids)
             await Call(client, "Delete", new JsonObject { ["EntityId"] = id });
@@ -89,10 +98,9 @@ public class ClientsTests(AppFactory app)
 
     private static string Cascade(JsonNode p) => p["cascadeFrom"] + "|" + p["cascadeField"] + "|" + p["lookupKey"];
 
-    /// <summary>The dashboard's five counts; it keeps one model for 100 ms whatever the range, so each read waits that out.</summary>
+    /// <summary>The dashboard's five counts.</summary>
     private static async Task<int[]> Counts(HttpClient client, string query)
     {
-        await Task.Delay(150);
         var html = await client.GetStringAsync("/Klien/Dashboard/Index" + query);
         return Regex.Matches(html, @"dashboard-count"">(\d+)<").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
     }

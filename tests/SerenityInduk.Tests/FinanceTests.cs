@@ -64,6 +64,8 @@ public class FinanceTests(AppFactory app)
         await Create(client, 1, "2000000", new DateTime(2024, 3, 5));
         await Create(client, 2, "500000", new DateTime(2024, 3, 20));
         await Create(client, 1, "9000000", new DateTime(2024, 4, 2));
+        await Create(client, 1, "1500000000", new DateTime(2023, 1, 5));
+        await Create(client, 1, "1500000000", new DateTime(2023, 1, 6));
 
         async Task<string[]> Cards(string url)
         {
@@ -71,8 +73,11 @@ public class FinanceTests(AppFactory app)
             return Regex.Matches(html, "dashboard-(?:amount|count)\">([^<]*)<").Select(x => x.Groups[1].Value).ToArray();
         }
 
+        var cards = await Cards("/Keuangan/Dashboard/Index");
         Assert.Equal(new[] { "Rp. 1.750.000", "2 transaksi", "Rp. 1.000.000", "1 transaksi", "Rp. 100.000", "1 transaksi",
-            "Rp. 650.000", "4 transaksi" }, await Cards("/Keuangan/Dashboard/Index"));
+            "Rp. 650.000", "4 transaksi" }, cards);
+        Assert.Equal(cards, await Cards("/Keuangan/Dashboard/Index?tglMulai=2024-03-01"));
+        Assert.Equal("Rp. 3.000.000.000", (await Cards("/Keuangan/Dashboard/Index?tglMulai=2023-01-01&tglBerakhir=2023-01-31"))[0]);
         Assert.Equal(new[] { "Rp. 2.000.000", "1 transaksi", "Rp. 500.000", "1 transaksi", "Rp. 0", "0 transaksi",
             "Rp. 1.500.000", "2 transaksi" }, await Cards("/Keuangan/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
     }
@@ -119,5 +124,31 @@ public class FinanceTests(AppFactory app)
         Assert.Contains("Tagihan Entri 1", rekap);
         Assert.Contains("Bayar Entri 2", rekap);
         Assert.Contains("3.400.000", rekap);
+    }
+
+    [Fact]
+    public async Task PrintsAreForTheUsersOwnOfficeWithFinanceRights()
+    {
+        var owner = await User("keuangan3", 903);
+        AppFactory.Scalar("INSERT IGNORE INTO setting (Id, NamaNotaris, TenantId, KertasTagihan, KertasKwitansi, MKertasTagihan, MKertasKwitansi) " +
+            "VALUES (903, 'Kantor Tiga', 903, 0, 0, 0, 0), (904, 'Kantor Empat', 904, 0, 0, 0, 0); " +
+            "INSERT IGNORE INTO lembar_kerja (IdLK, TenantId, NoOrder, TypeKlien, Klien, NmLK, Layanan, JenisPekerjaan, AktaPPAT, ProsesLainnya, " +
+            "Legalisasi, AktaNotarisLain, AktaNotaris, PajakTitipan, Waarmerking, AktaPPATWilayah, TglOrder) " +
+            "VALUES (90301, 903, 'LK-903', 1, 1, 'Hibah', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, NOW())");
+        var id = await Create(owner, 2, "1000", DateTime.Today, ",\"IdLk\":90301");
+        var urls = new[] { $"/LembarKerja/Print/Kwitansi/Index?IdBayar={id}&TenantId=903&Terbilang=Seribu",
+            $"/LembarKerja/Print/SingleTagihan/Index?IdTagihan={id}&TenantId=903", "/LembarKerja/Print/Tagihan/A4Portait?IdLk=90301&No=LK-903&TenantId=903" };
+        AppFactory.AddUser("tanpa_keuangan", "Rahasia#1", 903, 0, "Klien:View");
+        var noRights = app.NewClient();
+        await AppFactory.SignIn(noRights, "tanpa_keuangan", "Rahasia#1");
+        var other = await User("keuangan4", 904);
+
+        foreach (var url in urls)
+        {
+            Assert.Equal("application/pdf", (await owner.GetAsync(url)).Content.Headers.ContentType?.MediaType);
+            Assert.Equal(HttpStatusCode.Forbidden, (await noRights.GetAsync(url)).StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, (await other.GetAsync(url)).StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, (await other.GetAsync(url.Replace("TenantId=903", "TenantId=904"))).StatusCode);
+        }
     }
 }

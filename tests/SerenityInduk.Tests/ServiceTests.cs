@@ -49,8 +49,8 @@ public class ServiceTests(AppFactory app)
         ("LogNote/LogNote", "Id", "{'IdModul':1,'NmMenu':'Manual','Aktivitas':'Catat','Type':'note'}", "Aktivitas", null, null, true),
         ("ENotaris/Partner", "Id", "{'NmLengkap':'Notaris B','NoTelp':'0811','Email':'b@n.id'}", "NmLengkap", "Partner", "Partner", true),
         ("ENotaris/ProfileNotaris", "Id", "{'NamaNotaris':'Kantor B','TenantId':1}", "NamaNotaris", "Setting", "Setting", false),
-        ("ENotaris/Files", "Id", "{'NmFile':'Scan','IdModul':9,'NmMenu':'x','IdJenisFile':1,'Path':'[]'}", "NmFile", null, null, false),
-        ("ENotaris/JenisFiles", "IdJenisFile", "{'NmJenis':'KTP'}", "NmJenis", null, null, false),
+        ("ENotaris/Files", "Id", "{'NmFile':'Scan','IdModul':9,'NmMenu':'x','IdJenisFile':1,'Path':'[]'}", "NmFile", null, null, true),
+        ("ENotaris/JenisFiles", "IdJenisFile", "{'NmJenis':'KTP'}", "NmJenis", null, null, true),
         ("ENotaris/Tasks", "Id", "{'Nama':'Telepon'}", "Nama", null, null, true),
     };
 
@@ -104,6 +104,38 @@ public class ServiceTests(AppFactory app)
         await Call(admin, service + "/Delete", "{'EntityId':" + id + "}");
     }
 
+    // each row's own lookup, by the service that creates its rows
+    private static readonly (string Service, string Key)[] RowLookups =
+    {
+        ("ENotaris/KlienKeuangan", "eNotaris.KlienKeuangan"), ("ENotaris/KlienPerusahaan", "eNotaris.KlienPerusahaan"),
+        ("ENotaris/JenisAkta", "ENotaris.JenisAkta"), ("JenisPajak/JenisPajak", "JenisPajak.JenisPajak"), ("JenisProses/JenisProses", "JenisProses.JenisProses"),
+        ("JenisSkn/JenisSkn", "JenisSkn.JenisSkn"), ("ENotaris/KasBank", "ENotaris.KasBank"), ("ENotaris/Keuangan", "ENotaris.Keuangan"),
+        ("ENotaris/LembarKerja", "ENotaris.LembarKerja"), ("ENotaris/LembarkerjaProgress", "ENotaris.LembarkerjaProgress"),
+        ("ENotaris/MenuAkta", "ENotaris.MenuAkta"), ("MenuPajak/MenuPajak", "MenuPajak.MenuPajak"), ("MenuProses/MenuProses", "MenuProses.MenuProses"),
+        ("MenuSuratKeluar/MenuSuratKeluar", "MenuSuratKeluar.MenuSuratKeluar"), ("ENotaris/TemplateLembarKerja", "ENotaris.TemplateLembarKerja"),
+        ("ENotaris/Partner", "ENotaris.Partner"), ("ENotaris/ProfileNotaris", "ENotaris.ProfileNotaris"), ("ENotaris/Tasks", "ENotaris.Tasks"),
+        ("ENotaris/Files", "eNotaris.FilesRow"), ("ENotaris/JenisFiles", "ENotaris.JenisFiles"),
+    };
+
+    [Fact]
+    public async Task RowLookupsListOnlyTheCallersTenant()
+    {
+        var admin = await Client("admin", "Notaris#2026");
+        TenantTwoUser.Value.ToString();
+        var other = await Client("svc_t2", "Rahasia#2");
+        foreach (var (service, key) in RowLookups)
+        {
+            var x = All.Single(a => a.Service == service);
+            var id = await Create(admin, service, x.Entity.Replace("X-1", "X-L"));
+            async Task<IEnumerable<int?>> Ids(HttpClient client) =>
+                JsonNode.Parse(await client.GetStringAsync("/DynamicData/Lookup." + key))["Items"].AsArray().Select(i => (int?)i[x.IdProperty]);
+
+            Assert.Contains(id, await Ids(admin));
+            Assert.DoesNotContain(id, await Ids(other));
+            await Call(admin, service + "/Delete", "{'EntityId':" + id + "}");
+        }
+    }
+
     [Fact]
     public async Task UserWithoutThePermissionIsRefused()
     {
@@ -121,9 +153,47 @@ public class ServiceTests(AppFactory app)
             Assert.Equal("AccessDenied", (string)refused.Body["Error"]["Code"]);
         }
         Assert.Equal(HttpStatusCode.Forbidden, (await Call(viewer, "ENotaris/LembarKerja/List", "{}")).Status);
+        foreach (var key in new[] { "ENotaris.KasBank", "ENotaris.Keuangan", "ENotaris.MenuAkta", "MenuPajak.MenuPajak", "MenuProses.MenuProses",
+            "MenuSuratKeluar.MenuSuratKeluar", "ENotaris.TemplateLembarKerja" })
+            Assert.Equal(HttpStatusCode.Forbidden, (await viewer.GetAsync("/DynamicData/Lookup." + key)).StatusCode);
         Assert.Equal("NotLoggedIn", (string)(await Call(app.NewClient(), "ENotaris/Klien/List", "{}")).Body["Error"]["Code"]);
         Assert.Equal("Budi", (string)(await Call(admin, "ENotaris/Klien/Retrieve", "{'EntityId':" + id + "}")).Body["Entity"]["NmLengkap"]);
         await Call(admin, "ENotaris/Klien/Delete", "{'EntityId':" + id + "}");
+    }
+
+    [Fact]
+    public async Task AnotherTenantDeletesNeitherAWorkOrderTemplateNorAService()
+    {
+        var admin = await Client("admin", "Notaris#2026");
+        TenantTwoUser.Value.ToString();
+        var other = await Client("svc_t2", "Rahasia#2");
+        foreach (var x in All.Where(x => x.Service is "ENotaris/TemplateLembarKerja" or "ENotaris/LayananLk"))
+        {
+            var id = await Create(admin, x.Service, x.Entity);
+            Assert.NotEqual(HttpStatusCode.OK, (await Call(other, x.Service + "/Delete", "{'EntityId':" + id + "}")).Status);
+            Assert.Equal(HttpStatusCode.OK, (await Call(admin, x.Service + "/Retrieve", "{'EntityId':" + id + "}")).Status);
+            await Call(admin, x.Service + "/Delete", "{'EntityId':" + id + "}");
+        }
+    }
+
+    [Fact]
+    public async Task FileAndFileTypeUpdatesKeepTheirTenantAndCreator()
+    {
+        var client = await Client("admin", "Notaris#2026");
+        foreach (var (service, table, idColumn) in new[] { ("ENotaris/Files", "files", "Id"), ("ENotaris/JenisFiles", "jenis_files", "IdJenisFile") })
+        {
+            var x = All.Single(a => a.Service == service);
+            var id = await Create(client, service, x.Entity);
+            var moved = J(x.Entity);
+            moved[x.IdProperty] = id;
+            moved["TenantId"] = 2;
+            moved["BuatOleh"] = 5;
+            Assert.Equal(HttpStatusCode.OK, (await Call(client, service + "/Update", new JsonObject { ["EntityId"] = id, ["Entity"] = moved }.ToJsonString())).Status);
+            Assert.Equal(1, Convert.ToInt32(AppFactory.Scalar($"SELECT TenantId FROM {table} WHERE {idColumn}=@id", ("@id", id))));
+            if (table == "files")
+                Assert.Equal(1, Convert.ToInt32(AppFactory.Scalar("SELECT BuatOleh FROM files WHERE Id=@id", ("@id", id))));
+            await Call(client, service + "/Delete", "{'EntityId':" + id + "}");
+        }
     }
 
     [Fact]

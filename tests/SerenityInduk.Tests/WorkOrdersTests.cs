@@ -97,6 +97,11 @@ public class WorkOrdersTests(AppFactory app)
         var n = 70500;
         foreach (var status in new[] { 0, 0, 1, 2, 3 })
             AddOrder(++n, 705, "D-" + n, status, month, "1500000");
+        AddOrder(++n, 705, "D-" + n, 0, month.AddMonths(1).AddHours(-14));
+        // eleven log notes of the month, the newest written last
+        for (var i = 1; i <= 11; i++)
+            AppFactory.Scalar("INSERT INTO log_note (nmMenu, aktivitas, tgl, userId, type, TenantId) VALUES ('Lembar Kerja', @a, @tgl, 1, 'log', 705)",
+                ("@a", "Catatan " + i), ("@tgl", month.AddHours(i)));
         AddOrder(++n, 705, "D-" + n, 2, new DateTime(2024, 3, 5), "2500000");
         AddOrder(++n, 705, "D-" + n, 4, new DateTime(2024, 3, 31));
         AddOrder(++n, 705, "D-" + n, 1, new DateTime(2024, 4, 2));
@@ -107,7 +112,13 @@ public class WorkOrdersTests(AppFactory app)
             return Regex.Matches(html, "dashboard-count\">([^<]*)<").Select(x => x.Groups[1].Value).ToArray();
         }
 
-        Assert.Equal(new[] { "5", "2", "1", "1", "1", "0" }, await Cards("/LembarKerja/Dashboard/Index"));
+        var cards = await Cards("/LembarKerja/Dashboard/Index");
+        Assert.Equal(new[] { "6", "3", "1", "1", "1", "0" }, cards);
+        Assert.Equal(cards, await Cards("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01"));
+        Assert.Equal(cards, await Cards("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=akhir"));
+        var notes = await client.GetStringAsync("/LembarKerja/Dashboard/Index");
+        Assert.Contains("Catatan 11", notes);
+        Assert.DoesNotContain("Catatan 1<", notes);
         Assert.Equal(new[] { "2", "0", "0", "1", "0", "1" }, await Cards("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
         Assert.Contains("Rp. 2.500.000", await client.GetStringAsync("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
     }

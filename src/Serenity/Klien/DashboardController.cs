@@ -29,7 +29,7 @@ namespace Serenity.Klien
 
             var fld = KlienRow.Fields;
             var fldUser = UserRow.Fields;
-            var conn = sqlConnections.NewFor<UserRow>();
+            using var conn = sqlConnections.NewFor<UserRow>();
             // The tenant comes from the signed-in user's row. If no user row matches, isUmum[0]
             // throws.
             List<UserRow> isUmum = conn.List<UserRow>(fldUser.UserId == int.Parse(User.GetIdentifier()));
@@ -37,9 +37,14 @@ namespace Serenity.Klien
             // this office.
             int tenantId = int.Parse(isUmum[0].TenantId.ToString());
 
-            // The model is kept in the local cache for 100 ms and dropped early when the KlienRow
-            // generation key changes, so recent edits show up on the next load.
-            var model = cache.GetLocalStoreOnly("DashboardPageModel",
+            // A missing or unreadable date gives the current month, like no dates at all.
+            if (!DateTime.TryParse(tglMulai, out _) || !DateTime.TryParse(tglBerakhir, out _))
+                tglMulai = tglBerakhir = null;
+
+            // The model is kept in the local cache for 100 ms, one entry per tenant and range, and
+            // dropped early when the KlienRow generation key changes, so recent edits show up on
+            // the next load.
+            var model = cache.GetLocalStoreOnly("DashboardPageModel:" + tenantId + ":" + tglMulai + ":" + tglBerakhir,
                 TimeSpan.FromMilliseconds(100),
                 fld.GenerationKey, delegate ()
                 {
@@ -47,13 +52,13 @@ namespace Serenity.Klien
 
                     using (var c = sqlConnections.NewFor<KlienRow>())
                     {
-                        // The current-month range is used only when both dates are missing.
+                        // The current-month range is used when the dates are missing.
                         if (tglMulai == null && tglBerakhir == null)
                         {
                             // For any day in March, first is 1 March 00:00 and last is 31 March
-                            // 00:00.
+                            // 23:59:59.
                             DateTime first = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                            DateTime last = first.AddMonths(1).AddDays(-1);
+                            DateTime last = first.AddMonths(1).AddSeconds(-1);
 
                             dashboardModel.TotalKlien = c.Count<KlienRow>(fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
                             dashboardModel.KlienBank = c.Count<KlienRow>(fld.JenisKlien == 1 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);

@@ -28,7 +28,7 @@ namespace Serenity.Klien
 		public Web.Modules.eNotaris.JenisKlienEnum.JenisKlienEnum? JenisKlien
 		{
 			get { return (Web.Modules.eNotaris.JenisKlienEnum.JenisKlienEnum?)Fields.JenisKlien[this]; } 
-			set { Fields.JenisKlien[this] = (short)value; }
+			set { Fields.JenisKlien[this] = (short?)value; }
 		}
 
         [DisplayName(" Bank/Leasing"), ForeignKey("klien_keuangan", "Id"), LeftJoin("jIdKeuangan"), TextualField("IdKeuanganNamaLk")]
@@ -93,7 +93,7 @@ namespace Serenity.Klien
 		public Web.Modules.eNotaris.StatusPerkawinanEnum.StatusPerkawinanEnum? Status
 		{
 			get { return (Web.Modules.eNotaris.StatusPerkawinanEnum.StatusPerkawinanEnum?)Fields.Status[this]; }
-			set { Fields.Status[this] = (Int32)value; }
+			set { Fields.Status[this] = (Int32?)value; }
 		}
         
         [DisplayName("Email"), Size(100), EmailAddressEditor, EmailFormatter, LookupInclude, QuickSearch]

@@ -21,9 +21,9 @@ namespace Serenity.LembarKerja
     public class DashboardController : Controller
     {
         /// <summary>
-        /// Builds the dashboard for the signed-in user's tenant. If both dates are null, it covers
-        /// the current month. Otherwise both dates are parsed with DateTime.Parse and used as an
-        /// inclusive range.
+        /// Builds the dashboard for the signed-in user's tenant. If a date is missing or unreadable,
+        /// it covers the current month. Otherwise both dates are parsed with DateTime.Parse and used
+        /// as an inclusive range.
         /// </summary>
         [HttpGet]
         public ActionResult Index(
@@ -48,6 +48,8 @@ namespace Serenity.LembarKerja
             var tenantId = int.Parse(itUser[0].TenantId.ToString());
             var kli = KlienRow.Fields;
             var users = Administrations.UserRow.Fields;
+            if (!DateTime.TryParse(tglMulai, out _) || !DateTime.TryParse(tglBerakhir, out _))
+                tglMulai = tglBerakhir = null;
 
             // The key holds the tenant and both raw date strings, so tenants and ranges never
             // share an entry. The start-date length, or -1 when null, keeps a null start apart
@@ -65,18 +67,17 @@ namespace Serenity.LembarKerja
 
                  using (var connection = sqlConnections.NewFor<LembarKerjaRow>())
                  {
-                     // Both dates must be null to get the current-month default. If only one is
-                     // given, the else branch runs and DateTime.Parse fails on the null one.
+                     // Both dates are null (none given, or one missing or unreadable) for the
+                     // current-month default.
                      if (tglMulai == null && tglBerakhir == null)
                      {
                          var thnskrg = DateTime.Now.Year;
                          var blnskrg = DateTime.Now.Month;
                          // This runs from the first to the last day of the current month. For
-                         // example, in February 2024 the range is 1 Feb to 29 Feb, with both ends
-                         // at midnight.
+                         // example, in February 2024 the range is 1 Feb 00:00 to 29 Feb 23:59:59.
                          DateTime tglFrom = new DateTime(thnskrg, blnskrg, 1);
                          DateTime tglh = tglFrom.AddMonths(1);
-                         DateTime tglTo = tglh.AddDays(-1);
+                         DateTime tglTo = tglh.AddSeconds(-1);
 
                          // Status codes used here are 0 draft, 1 waiting, 2 active, 3 done and 4
                          // cancelled. TotalOrder ignores status, so it also counts any other
@@ -104,14 +105,14 @@ namespace Serenity.LembarKerja
 
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaMenunggu)
                          {
-                             // Piutang is replaced in place with display text. int.Parse throws on
-                             // null, blank or non-integer values. The id-ID culture groups
-                             // thousands with dots and uses a comma as the decimal mark.
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(LembarKerja.Piutang)).Replace(",000", "");
+                             // Piutang is replaced in place with display text; an empty one shows
+                             // as 0. The id-ID culture groups thousands with dots and uses a comma
+                             // as the decimal mark, so whole amounts drop their ",00".
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaAktif)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(LembarKerja.Piutang)).Replace(",000", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                      }
                      else
@@ -139,11 +140,11 @@ namespace Serenity.LembarKerja
 
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaMenunggu)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(LembarKerja.Piutang)).Replace(",000", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaAktif)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(LembarKerja.Piutang)).Replace(",000", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                      }
                  }
@@ -165,18 +166,17 @@ namespace Serenity.LembarKerja
                          var blnskrg = DateTime.Now.Month;
                          DateTime tglFrom = new DateTime(thnskrg, blnskrg, 1);
                          DateTime tglh = tglFrom.AddMonths(1);
-                         DateTime tglTo = tglh.AddDays(-1);
-                         // Only notes of type "log" are shown. At most ten rows are returned,
-                         // ordered newest first by Tgl.
+                         DateTime tglTo = tglh.AddSeconds(-1);
+                         // Only notes of type "log" are shown: the ten newest by Tgl.
                          StatusModel.arrLogNote = connection.List<LogNoteRow>((
-                            ((l.Type == "log") && (l.Tgl >= tglFrom) && (l.Tgl <= tglTo)) && (l.TenantId == tenantId))).Take(10).OrderByDescending(l=>l.Tgl).ToList();
+                            ((l.Type == "log") && (l.Tgl >= tglFrom) && (l.Tgl <= tglTo)) && (l.TenantId == tenantId))).OrderByDescending(l=>l.Tgl).Take(10).ToList();
                      }
                      else
                      {
                          // The custom range uses the same one-day extension as the work-order
                          // queries above.
                          StatusModel.arrLogNote = connection.List<LogNoteRow>((
-                            ((l.Type == "log") && (l.Tgl >= DateTime.Parse(tglMulai)) && (l.Tgl <= DateTime.Parse(tglBerakhir).AddDays(1))) && (l.TenantId == tenantId))).Take(10).OrderByDescending(l => l.Tgl).ToList();
+                            ((l.Type == "log") && (l.Tgl >= DateTime.Parse(tglMulai)) && (l.Tgl <= DateTime.Parse(tglBerakhir).AddDays(1))) && (l.TenantId == tenantId))).OrderByDescending(l => l.Tgl).Take(10).ToList();
                      }
                  }
                  // This model is what gets cached. Its rows already hold formatted Piutang

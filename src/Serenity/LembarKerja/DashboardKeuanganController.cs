@@ -70,9 +70,8 @@ namespace Serenity.LembarKerja
 
                     using (var connection = sqlConnections.NewFor<KeuanganRow>())
                     {
-                        // The default month is used only when both bounds are null; with just one
-                        // given, the other branch runs and compares Tgl against a null value.
-                        if (tglMulai == null && tglBerakhir == null)
+                        // The default month is used when a bound is missing.
+                        if (tglMulai == null || tglBerakhir == null)
                         {
                             // Periode default bulan ini
                             DateTime dtMulai = DateTime.Now;
@@ -88,24 +87,23 @@ namespace Serenity.LembarKerja
                             m.Tagihan = 0;
                             foreach (var orow in moTagihan)
                             {
-                                // Jmlh is stored as text; int.Parse throws on an empty or
-                                // non-numeric amount, and the running total is an int, so it
-                                // overflows past about 2.1 billion.
-                                m.Tagihan = m.Tagihan + int.Parse(orow.Jmlh);
+                                // Jmlh is stored as text; long.Parse throws on an empty or
+                                // non-numeric amount.
+                                m.Tagihan = m.Tagihan + long.Parse(orow.Jmlh);
                             }
 
                             var moBayar = connection.List<KeuanganRow>(o.Dk == Dk.Bayar & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
                             m.Bayar = 0;
                             foreach (var orow in moBayar)
                             {
-                                m.Bayar = m.Bayar + int.Parse(orow.Jmlh);
+                                m.Bayar = m.Bayar + long.Parse(orow.Jmlh);
                             }
 
                             var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= dtMulai & o.Tgl <= dtAkhir & o.TenantId == tenantId);
                             m.HapusHutang = 0;
                             foreach (var orow in moHapusHutang)
                             {
-                                m.HapusHutang = m.HapusHutang + int.Parse(orow.Jmlh);
+                                m.HapusHutang = m.HapusHutang + long.Parse(orow.Jmlh);
                             }
 
                             // Balance is invoices minus payments minus write-offs; it goes
@@ -127,10 +125,8 @@ namespace Serenity.LembarKerja
                             {
                                 // Overwrites Jmlh with display text, e.g. 1500000 becomes "Rp.
                                 // 1.500.000,00" in id-id and the Replace turns it into "Rp.
-                                // 1.500.000". Since ",000" is cut, not ",00", the cents only go if
-                                // a third zero follows. These rows must not be summed or saved
-                                // after this.
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(orow.Jmlh)).Replace(",000", "");
+                                // 1.500.000". These rows must not be summed or saved after this.
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrBayarBaru = list;
 
@@ -139,7 +135,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list2)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(orow.Jmlh)).Replace(",000", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrTagihanBaru = list2;                            
                         }
@@ -151,21 +147,21 @@ namespace Serenity.LembarKerja
                             m.Tagihan = 0;
                             foreach (var orow in moTagihan)
                             {
-                                m.Tagihan = m.Tagihan + int.Parse(orow.Jmlh);
+                                m.Tagihan = m.Tagihan + long.Parse(orow.Jmlh);
                             }
 
                             var moBayar = connection.List<KeuanganRow>(o.Dk == Dk.Bayar & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
                             m.Bayar = 0;
                             foreach (var orow in moBayar)
                             {
-                                m.Bayar = m.Bayar + int.Parse(orow.Jmlh);
+                                m.Bayar = m.Bayar + long.Parse(orow.Jmlh);
                             }
 
                             var moHapusHutang = connection.List<KeuanganRow>(o.Dk == Dk.HapusPiutang & o.Tgl >= tglMulai & o.Tgl <= tglBerakhir & o.TenantId == tenantId);
                             m.HapusHutang = 0;
                             foreach (var orow in moHapusHutang)
                             {
-                                m.HapusHutang = m.HapusHutang + int.Parse(orow.Jmlh);
+                                m.HapusHutang = m.HapusHutang + long.Parse(orow.Jmlh);
                             }
 
                             m.Sisa = m.Tagihan - m.Bayar - m.HapusHutang;
@@ -179,7 +175,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(orow.Jmlh)).Replace(",000", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrBayarBaru = list;
 
@@ -188,7 +184,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list2)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", int.Parse(orow.Jmlh)).Replace(",000", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrTagihanBaru = list2;
                         }                        
@@ -209,18 +205,18 @@ namespace Serenity.LembarKerja
     }
 
     /// <summary>
-    /// View model for DashboardIndex.cshtml; money fields are whole rupiah as int.
+    /// View model for DashboardIndex.cshtml; money fields are whole rupiah as long.
     /// </summary>
     public class DashboardKeuanganPageModel
     {
         //DashboardKeuangan
-        public int Tagihan { get; set; }
-        public int Bayar { get; set; }
-        public int HapusHutang { get; set; }
+        public long Tagihan { get; set; }
+        public long Bayar { get; set; }
+        public long HapusHutang { get; set; }
         /// <summary>
         /// Tagihan minus Bayar minus HapusHutang for the range.
         /// </summary>
-        public int Sisa { get; set; }
+        public long Sisa { get; set; }
         public int TotalTagihan { get; set; }
         public int TotalBayar { get; set; }
         public int TotalHutang { get; set; }

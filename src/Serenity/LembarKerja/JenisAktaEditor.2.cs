@@ -28,7 +28,7 @@ namespace Serenity.LembarKerja
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class JenisAktaRow : Row<JenisAktaRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty]
@@ -53,7 +53,7 @@ namespace Serenity.LembarKerja
         public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum? TypeAkta
         {
             get { return (Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum?)fields.TypeAkta[this]; }
-            set { fields.TypeAkta[this] = (Int32)value; }
+            set { fields.TypeAkta[this] = (Int32?)value; }
         }
 
         /// <summary>

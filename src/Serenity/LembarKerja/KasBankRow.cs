@@ -12,7 +12,7 @@ namespace Serenity.LembarKerja
     [ReadPermission("Keuangan:View")]
     [ModifyPermission("Keuangan:Modify")]
     [DeletePermission("Keuangan:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class KasBankRow : Row<KasBankRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty, LookupInclude, SortOrder(1, true)]
@@ -33,7 +33,7 @@ namespace Serenity.LembarKerja
         public Web.Modules.eNotaris.JenisKasBankEnum.JenisKasBankEnum? JenisBank
         {
             get => (Web.Modules.eNotaris.JenisKasBankEnum.JenisKasBankEnum?)Fields.JenisBank[this];
-            set => Fields.JenisBank[this] = (int)value;
+            set => Fields.JenisBank[this] = (int?)value;
         }
 
         [DisplayName("Nama Bank/Kas"), Size(100), NotNull, LookupInclude]

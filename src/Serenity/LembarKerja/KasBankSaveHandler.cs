@@ -55,7 +55,9 @@ namespace Serenity.LembarKerja
                 Row.UpdateOleh = int.Parse(Context.User.GetIdentifier());
                 if (Request.Entity.NmAkun != null)
                 {
-                    Row.DisplayNm = Request.Entity.NmAkun.ToString() + " " + Request.Entity.Cabang + " " + Request.Entity.NoRek + " " + Request.Entity.AtasNm;
+                    Row.DisplayNm = (Row.JenisBank ?? Old.JenisBank) == Serenity.Web.Modules.eNotaris.JenisKasBankEnum.JenisKasBankEnum.Bank
+                        ? Request.Entity.NmAkun.ToString() + " " + Request.Entity.Cabang + " " + Request.Entity.NoRek + " " + Request.Entity.AtasNm
+                        : Request.Entity.NmAkun.ToString();
                 }
             }
         }

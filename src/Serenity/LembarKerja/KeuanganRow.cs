@@ -11,16 +11,16 @@ using Serenity.LembarKerja;
 namespace Serenity.LembarKerja
 {
     /// <summary>
-    /// Serenity row over the "keuangan" table on the "eNotaris" connection; the lookup script is
-    /// open to any logged-in permission ("*") and Expiration = -1, so its cached contents are
-    /// served until the cache is cleared.
+    /// Serenity row over the "keuangan" table on the "eNotaris" connection; the lookup script needs
+    /// the read permission, lists the caller's tenant's rows only, and has Expiration = -1, so its
+    /// cached contents are served until the cache is cleared.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("ENotaris"), TableName("keuangan")]
     [DisplayName("Keuangan (Tagihan)"), InstanceName("Keuangan (Tagihan)")]
     [ReadPermission("Keuangan:View")]
     [ModifyPermission("Keuangan:Modify")]
     [DeletePermission("Keuangan:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class KeuanganRow : Row<KeuanganRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>

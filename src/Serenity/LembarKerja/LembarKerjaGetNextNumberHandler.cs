@@ -31,7 +31,7 @@ namespace Serenity.LembarKerja
     {
         public GetNextNumberResponse GetNextNumber(IDbConnection connection, GetNextNumberRequest request,int UserId)
         {
-            MySqlConnection mcon = new MySqlConnection(Cfg.KoneksiDefault);
+            using MySqlConnection mcon = new MySqlConnection(Cfg.KoneksiDefault);
             mcon.Open();
             MySqlCommand mcom = new MySqlCommand("select * from users where UserId=@UserId", mcon);
             mcom.Parameters.AddWithValue("@UserId", UserId);

@@ -30,7 +30,7 @@ namespace Serenity.LembarKerja
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class LembarKerjaRow : Row<LembarKerjaRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>
@@ -69,7 +69,7 @@ namespace Serenity.LembarKerja
         public TypeKlienEnum? TypeKlien
         {
             get { return (TypeKlienEnum?)fields.TypeKlien[this]; }
-            set { fields.TypeKlien[this] = (int)value; }
+            set { fields.TypeKlien[this] = (int?)value; }
         }
 
         /// <summary>
@@ -136,21 +136,21 @@ namespace Serenity.LembarKerja
         public JenisPekerjaanEnum? JenisPekerjaan
         {
             get { return (JenisPekerjaanEnum?)fields.JenisPekerjaan[this]; }
-            set { fields.JenisPekerjaan[this] = (int)value; }
+            set { fields.JenisPekerjaan[this] = (int?)value; }
         }
 
         [DisplayName("Jenis Akta"), LookupInclude]
         public AktaEnum? AktaDibutuhkan
         {
             get { return (AktaEnum?)fields.AktaDibutuhkan[this]; }
-            set { fields.AktaDibutuhkan[this] = (int)value; }
+            set { fields.AktaDibutuhkan[this] = (int?)value; }
         }
 
         [DisplayName("Jenis Non Akta")]
         public NonAktaEnum? JenisNonAkta
         {
             get { return (NonAktaEnum?)fields.JenisNonAkta[this]; }
-            set { fields.JenisNonAkta[this] = (int)value; }
+            set { fields.JenisNonAkta[this] = (int?)value; }
         }
 
           
@@ -226,49 +226,49 @@ namespace Serenity.LembarKerja
         public yaTidakEnum? AktaPpat
         {
             get { return (yaTidakEnum?)fields.AktaPpat[this]; }
-            set { fields.AktaPpat[this] = (short)value; }
+            set { fields.AktaPpat[this] = (short?)value; }
         }
 
         [DisplayName("Proses Lainnya"), NotNull]
         public yaTidakEnum? ProsesLainnya
         {
             get { return (yaTidakEnum?)fields.ProsesLainnya[this]; }
-            set { fields.ProsesLainnya[this] = (short)value; }
+            set { fields.ProsesLainnya[this] = (short?)value; }
         }
 
         [DisplayName("Legalisasi"), NotNull]
         public yaTidakEnum? Legalisasi
         {
             get { return (yaTidakEnum?)fields.Legalisasi[this]; }
-            set { fields.Legalisasi[this] = (short)value; }
+            set { fields.Legalisasi[this] = (short?)value; }
         }
 
         [DisplayName("Akta Notaris Lain"), NotNull]
         public yaTidakEnum? AktaNotarisLain
         {
             get { return (yaTidakEnum?)fields.AktaNotarisLain[this]; }
-            set { fields.AktaNotarisLain[this] = (short)value; }
+            set { fields.AktaNotarisLain[this] = (short?)value; }
         }
 
         [DisplayName("Akta Notaris"), NotNull]
         public yaTidakEnum? AktaNotaris
         {
             get { return (yaTidakEnum?)fields.AktaNotaris[this]; }
-            set { fields.AktaNotaris[this] = (short)value; }
+            set { fields.AktaNotaris[this] = (short?)value; }
         }
 
         [DisplayName("Pajak Titipan"), NotNull]
         public yaTidakEnum? PajakTitipan
         {
             get { return (yaTidakEnum?)fields.PajakTitipan[this]; }
-            set { fields.PajakTitipan[this] = (short)value; }
+            set { fields.PajakTitipan[this] = (short?)value; }
         }
 
         [DisplayName("Waarmerking"), NotNull]
         public yaTidakEnum? Waarmerking
         {
             get { return (yaTidakEnum?)fields.Waarmerking[this]; }
-            set { fields.Waarmerking[this] = (short)value; }
+            set { fields.Waarmerking[this] = (short?)value; }
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Serenity.LembarKerja
         public yaTidakEnum? AktaPpatWilayah
         {
             get { return (yaTidakEnum?)fields.AktaPpatWilayah[this]; }
-            set { fields.AktaPpatWilayah[this] = (short)value; }
+            set { fields.AktaPpatWilayah[this] = (short?)value; }
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Serenity.LembarKerja
         public StatusLKEnum? Status
         {
             get { return (StatusLKEnum?)fields.Status[this]; }
-            set { fields.Status[this] = (short)value; }
+            set { fields.Status[this] = (short?)value; }
         }
 
 

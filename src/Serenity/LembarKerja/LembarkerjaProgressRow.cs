@@ -13,7 +13,7 @@ namespace Serenity.LembarKerja;
 [ReadPermission("Lembar Kerja:View")]
 [ModifyPermission("Lembar Kerja:Modify")]
 [DeletePermission("Lembar Kerja:Delete")]
-[LookupScript(Permission = "*", Expiration = -1)]
+[LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
 public sealed partial class LembarkerjaProgressRow : Row<LembarkerjaProgressRow.RowFields>, IIdRow, INameRow
 {
     [DisplayName("Id"), Identity, IdProperty]

@@ -19,7 +19,7 @@ namespace Serenity.LembarKerja
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class MenuAktaRow : Row<MenuAktaRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty]

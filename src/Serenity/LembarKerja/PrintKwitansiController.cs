@@ -18,17 +18,22 @@ namespace Serenity.LembarKerja
 {
     [Route("LembarKerja/Print/Kwitansi/[action]")]
     [Microsoft.AspNetCore.Authorization.Authorize]
+    [Web.PageAuthorize(typeof(KeuanganRow))]
     [SerenityInduk.Membership.Pages.LoginLimit]
     public class PrintKwitansiController : Controller
     {
         [HttpGet]
-        public ActionResult Index([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, string IdBayar, string TenantId, string Terbilang)
+        public ActionResult Index([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, [FromServices] IUserRetrieveService userRetriever, string IdBayar, string TenantId, string Terbilang)
         {
             WebReport wr = new WebReport();
 
             RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
             using (var connection = sqlConnections.NewFor<ProfileNotarisRow>())
             {
+                // Only a payment of the signed-in user's own office is printed.
+                var tenantId = User.GetUserDefinition<SerenityInduk.UserDefinition>(userRetriever).TenantId;
+                if (TenantId != tenantId.ToString() || connection.Count<KeuanganRow>(KeuanganRow.Fields.Id == int.Parse(IdBayar) & KeuanganRow.Fields.TenantId == tenantId) == 0)
+                    return NotFound();
                 var profile = connection.ById<ProfileNotarisRow>(TenantId);
                 if(profile.KertasKwitansi == KertasEnum.Portrait)
                 {

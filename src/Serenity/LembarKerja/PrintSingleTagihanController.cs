@@ -18,17 +18,22 @@ namespace Serenity.LembarKerja
 {
     [Route("LembarKerja/Print/SingleTagihan/[action]")]
     [Microsoft.AspNetCore.Authorization.Authorize]
+    [Web.PageAuthorize(typeof(KeuanganRow))]
     [SerenityInduk.Membership.Pages.LoginLimit]
     public class PrintSingleTagihanController : Controller
     {
         [HttpGet]
-        public ActionResult Index([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, string IdTagihan, string TenantId)
+        public ActionResult Index([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, [FromServices] IUserRetrieveService userRetriever, string IdTagihan, string TenantId)
         {
             WebReport wr = new WebReport();
 
             RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
             using (var connection = sqlConnections.NewFor<ProfileNotarisRow>())
             {
+                // Only a invoice of the signed-in user's own office is printed.
+                var tenantId = User.GetUserDefinition<SerenityInduk.UserDefinition>(userRetriever).TenantId;
+                if (TenantId != tenantId.ToString() || connection.Count<KeuanganRow>(KeuanganRow.Fields.Id == int.Parse(IdTagihan) & KeuanganRow.Fields.TenantId == tenantId) == 0)
+                    return NotFound();
                 var profile = connection.ById<ProfileNotarisRow>(TenantId);
                 if (profile.KertasTagihan == KertasEnum.Portrait)
                 {

@@ -18,17 +18,22 @@ namespace Serenity.LembarKerja
 {
     [Route("LembarKerja/Print/Tagihan/[action]")]
     [Microsoft.AspNetCore.Authorization.Authorize]
+    [Web.PageAuthorize(typeof(KeuanganRow))]
     [SerenityInduk.Membership.Pages.LoginLimit]
     public class PrintTagihanController : Controller
     {
         [HttpGet]
-        public ActionResult A4Portait([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, string IdLk, string No, string TenantId)
+        public ActionResult A4Portait([FromServices] ITwoLevelCache cache, [FromServices] ISqlConnections sqlConnections, [FromServices] IUserRetrieveService userRetriever, string IdLk, string No, string TenantId)
         {
             WebReport wr = new WebReport();
 
             RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
             using (var connection = sqlConnections.NewFor<ProfileNotarisRow>())
             {
+                // Only a work order of the signed-in user's own office is printed.
+                var tenantId = User.GetUserDefinition<SerenityInduk.UserDefinition>(userRetriever).TenantId;
+                if (TenantId != tenantId.ToString() || connection.Count<LembarKerjaRow>(LembarKerjaRow.Fields.IdLK == int.Parse(IdLk) & LembarKerjaRow.Fields.TenantId == tenantId) == 0)
+                    return NotFound();
                 var profile = connection.ById<ProfileNotarisRow>(TenantId);
                 if(profile.KertasTagihan == KertasEnum.Portrait)
                 {

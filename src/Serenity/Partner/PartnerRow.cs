@@ -14,7 +14,7 @@ namespace Serenity.Partner
     [ReadPermission("Partner:View")]
     [ModifyPermission("Partner:Modify")]
     [DeletePermission("Partner:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class PartnerRow : Row<PartnerRow.RowFields>, IIdRow, INameRow, IEntityWithJoins
     {
         [DisplayName("Id"), Identity, IdProperty, SortOrder(1, true)]

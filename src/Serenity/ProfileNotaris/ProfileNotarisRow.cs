@@ -23,7 +23,7 @@ namespace Serenity.ProfileNotaris
     [ReadPermission("ProfileNotaris:View")]
     [ModifyPermission("ProfileNotaris:Modify")]
     [DeletePermission("ProfileNotaris:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class ProfileNotarisRow : Row<ProfileNotarisRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Size(255), Identity, IdProperty]

@@ -17,12 +17,20 @@ namespace SerenityInduk.ENotaris {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
         }
 
+        /// <summary>
+        /// An update finds only a row of the caller's tenant.
+        /// </summary>
+        protected override void PrepareQuery(SqlQuery query) {
+            base.PrepareQuery(query);
+            query.Where(Fld.TenantId == User.GetUserDefinition<UserDefinition>(UserRetriever).TenantId);
+        }
+
         protected override void BeforeSave() {
             base.BeforeSave();
 
             // On create, the tenant, both author ids and both UTC timestamps are set to the same
-            // caller and moment. On update only UpdateOleh and TglUpdate change, so the creation
-            // data is kept.
+            // caller and moment. On update only UpdateOleh and TglUpdate change, so the tenant and
+            // the creation data are kept from the stored row.
             var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
             if (IsCreate) {
                 Row.TenantId = userDefinition.TenantId;
@@ -33,6 +41,9 @@ namespace SerenityInduk.ENotaris {
                 Row.TglBuat = DateTime.Now.ToUniversalTime();
                 Row.TglUpdate = DateTime.Now.ToUniversalTime();
             } else {
+                Row.TenantId = Old.TenantId;
+                Row.BuatOleh = Old.BuatOleh;
+                Row.TglBuat = Old.TglBuat;
                 Row.UpdateOleh = int.Parse(Authorization.GetIdentifier(Context.User));
                 Row.TglUpdate = DateTime.Now.ToUniversalTime();
             }

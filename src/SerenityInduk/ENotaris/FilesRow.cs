@@ -13,13 +13,13 @@ namespace SerenityInduk.ENotaris {
 
     /// <summary>
     /// Row for the "files" table on the eNotaris connection. Any signed-in user may read and modify
-    /// it, so tenant scoping is left to the request handlers.
+    /// it, so tenant scoping is left to the request handlers and the lookup.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("ENotaris"), TableName("files")]
     [DisplayName("Files"), InstanceName("Files")]
     [ReadPermission("*")]
     [ModifyPermission("*")]
-    [LookupScript("eNotaris.FilesRow", Permission = "*", Expiration = -1)]
+    [LookupScript("eNotaris.FilesRow", Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class FilesRow : Row<FilesRow.RowFields>, IIdRow, INameRow, IEntityWithJoins {
         /// <summary>
         /// Database-generated key; it is also the id the IIdRow contract reports.

@@ -16,14 +16,24 @@ namespace SerenityInduk.ENotaris {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
         }
 
+        /// <summary>
+        /// An update finds only a type of the caller's tenant.
+        /// </summary>
+        protected override void PrepareQuery(SqlQuery query) {
+            base.PrepareQuery(query);
+            query.Where(MyRow.Fields.TenantId == User.GetUserDefinition<UserDefinition>(UserRetriever).TenantId);
+        }
+
         protected override void BeforeSave() {
             base.BeforeSave();
 
             var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
-            // TenantId is assigned on create only, so an update never moves a type to another
-            // tenant.
+            // TenantId is the caller's on create and the stored one on update, so an update never
+            // moves a type to another tenant.
             if (IsCreate) {
                 Row.TenantId = userDefinition.TenantId;
+            } else {
+                Row.TenantId = Old.TenantId;
             }
         }
     }

@@ -14,7 +14,7 @@ namespace SerenityInduk.ENotaris {
     [DisplayName("Jenis Files"), InstanceName("Jenis Files")]
     [ReadPermission("*")]
     [ModifyPermission("*")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class JenisFilesRow : Row<JenisFilesRow.RowFields>, IIdRow, INameRow, IEntityWithJoins {
         /// <summary>
         /// Database-generated key; FilesRow.IdJenisFile refers to it.

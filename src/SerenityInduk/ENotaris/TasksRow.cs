@@ -17,7 +17,7 @@ using System.ComponentModel;
 [ReadPermission("Task:View")]
 [ModifyPermission("Task:Modify")]
 [Serenity.Data.Mapping.TableName("tasks")]
-[LookupScript(Permission = "*", Expiration = -1)]
+[LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(Serenity.MultiTenantRowLookup<>))]
 [ConnectionKey("eNotaris"), Module("ENotaris")]
 public sealed class TasksRow : Row<TasksRow.RowFields>, IIdRow, INameRow
 {

@@ -17,6 +17,8 @@ namespace Serenity.ComponentModel
         public string Key { get; }
         public string Permission { get; set; }
         public int Expiration { get; set; }
+        /// <summary>On a row: the lookup class, generic over the row, that gives the row's items.</summary>
+        public Type LookupType { get; set; }
     }
 
     public class FormScriptAttribute : Attribute

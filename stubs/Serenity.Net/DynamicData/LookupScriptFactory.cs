@@ -1,5 +1,5 @@
 // Stand-in for Serenity's lookup scripts: the items of a [LookupScript] row (id, name, [LookupInclude] fields)
-// or of a lookup class (its GetItems()), built for the calling user on every request, never cached.
+// or of a lookup class (its GetItems(); a row's LookupType names one), built for the calling user on every request, never cached.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,6 +31,10 @@ namespace Serenity.Web
             string idField, textField;
             IEnumerable<IRow> rows;
             Type rowType;
+            var lookupType = type.GetCustomAttribute<LookupScriptAttribute>()?.LookupType;
+            var ofRow = lookupType != null && typeof(IRow).IsAssignableFrom(type);
+            if (ofRow)
+                type = lookupType.IsGenericTypeDefinition ? lookupType.MakeGenericType(type) : lookupType;
             if (typeof(IRow).IsAssignableFrom(type))
             {
                 rowType = type;
@@ -49,7 +53,7 @@ namespace Serenity.Web
                 textField = ReadString(lookup, "TextField") ?? fields?.NameField?.PropertyName ?? idField;
                 if (fields == null)
                     return Result(idField, textField, items);
-                rows = items.Cast<IRow>();
+                rows = ofRow ? OrderByName(items.Cast<IRow>(), fields) : items.Cast<IRow>();
             }
 
             var include = new[] { idField, textField }.Concat(rowType.GetProperties()
@@ -92,7 +96,11 @@ namespace Serenity.Web
             using var connection = context.RequestServices.GetRequiredService<ISqlConnections>().NewByKey(fields.ConnectionKey);
             var list = (IList)typeof(SqlConnectionExtensions).GetMethod(nameof(SqlConnectionExtensions.List), new[] { typeof(IDbConnection), typeof(SqlQuery) })
                 .MakeGenericMethod(rowType).Invoke(null, new object[] { connection, query });
-            var rows = list.Cast<IRow>();
+            return OrderByName(list.Cast<IRow>(), fields);
+        }
+
+        private static List<IRow> OrderByName(IEnumerable<IRow> rows, RowFieldsBase fields)
+        {
             return fields.NameField is null ? rows.ToList() :
                 rows.OrderBy(r => r.GetFieldValue(fields.NameField)?.ToString(), StringComparer.CurrentCultureIgnoreCase).ToList();
         }

@@ -41,7 +41,7 @@ namespace Serenity.Klien.Kabkota
         /// <summary>
         /// LookupInclude sends this value with the lookup script so clients can filter by province.
         /// </summary>
-        [DisplayName("Kode Provinsi"), ForeignKey(typeof(KabkotaRow)), LookupInclude]
+        [DisplayName("Kode Provinsi"), ForeignKey(typeof(Provinsi.ProvinsiRow)), LookupInclude]
         public Int32? KodeProvinsi
         {
             get { return fields.KodeProvinsi[this]; }

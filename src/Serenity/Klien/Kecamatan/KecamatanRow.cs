@@ -53,7 +53,7 @@ namespace Serenity.Klien.Kecamatan
         /// LookupInclude sends this value with the lookup script, so clients can filter the lookup
         /// by regency/city.
         /// </summary>
-        [DisplayName("Id Kab Kota"), NotNull, ForeignKey(typeof(KecamatanRow)), LookupInclude]
+        [DisplayName("Id Kab Kota"), NotNull, ForeignKey(typeof(Kabkota.KabkotaRow)), LookupInclude]
         public Int32? IdKabKota
         {
             get { return fields.IdKabKota[this]; }

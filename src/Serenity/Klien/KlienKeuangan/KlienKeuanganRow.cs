@@ -12,7 +12,7 @@ namespace Serenity.Klien.KlienKeuangan {
     [ReadPermission("Klien:View")]
     [ModifyPermission("Klien:Modify")]
     [DeletePermission("Klien:Delete")]
-    [ConnectionKey("eNotaris"), LookupScript("eNotaris.KlienKeuangan", Permission = "*", Expiration = -1)]
+    [ConnectionKey("eNotaris"), LookupScript("eNotaris.KlienKeuangan", Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     [Module("ENotaris"), TableName("klien_keuangan")]
     public sealed class KlienKeuanganRow : Row<KlienKeuanganRow.RowFields>, IIdRow, INameRow
     {

@@ -16,7 +16,7 @@ namespace Serenity.Klien.KlienPerusahaan
     [ReadPermission("Klien:View")]
     [ModifyPermission("Klien:Modify")]
     [DeletePermission("Klien:Delete")]
-    [LookupScript("eNotaris.KlienPerusahaan", Permission = "*", Expiration = -1)]
+    [LookupScript("eNotaris.KlienPerusahaan", Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class KlienPerusahaanRow : Row<KlienPerusahaanRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty, QuickSearch, SortOrder(1, true)]

@@ -16,7 +16,7 @@ namespace Serenity.LembarKerja.JenisPajak {
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class JenisPajakRow : Row<JenisPajakRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>

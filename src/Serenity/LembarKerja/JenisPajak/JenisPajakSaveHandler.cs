@@ -57,9 +57,11 @@ namespace Serenity.LembarKerja.JenisPajak
 
             if (IsUpdate)
             {
-                // BuatOleh and TglBuat are left alone here, so an update keeps the original
-                // creator and creation time.
+                // BuatOleh and TglBuat are taken from the stored row, so an update keeps the
+                // original creator and creation time.
                 Row.TenantId = user.TenantId;
+                Row.BuatOleh = Old.BuatOleh;
+                Row.TglBuat = Old.TglBuat;
                 Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 Row.UpdateOleh = int.Parse(Context.User.GetIdentifier());
             }

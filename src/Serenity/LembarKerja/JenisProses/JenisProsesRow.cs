@@ -16,7 +16,7 @@ namespace Serenity.LembarKerja.JenisProses
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class JenisProsesRow : Row<JenisProsesRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty]

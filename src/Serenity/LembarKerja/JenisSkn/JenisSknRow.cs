@@ -15,7 +15,7 @@ namespace Serenity.LembarKerja.JenisSkn
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class JenisSknRow : Row<JenisSknRow.RowFields>, IIdRow, IEntityWithJoins, INameRow
     {
         /// <summary>

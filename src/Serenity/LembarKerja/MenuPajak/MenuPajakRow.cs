@@ -11,15 +11,15 @@ namespace Serenity.LembarKerja.MenuPajak
     /// <summary>
     /// Serenity row mapped to the menu_pajak table on the eNotaris connection. Reads need "Lembar
     /// Kerja:View", inserts and updates need "Lembar Kerja:Modify" and deletes need "Lembar
-    /// Kerja:Delete". The lookup script has Permission "*", so any logged-in user can load it, and
-    /// Expiration -1 means it is not refreshed on a timer.
+    /// Kerja:Delete". The lookup script needs the read permission and lists the caller's tenant's
+    /// rows only, and Expiration -1 means it is not refreshed on a timer.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("MenuPajak"), TableName("menu_pajak")]
     [DisplayName("Pajak Titipan"), InstanceName("Pajak Titipan")]
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class MenuPajakRow : Row<MenuPajakRow.RowFields>, IIdRow, INameRow
     {
         /// <summary>

@@ -16,16 +16,16 @@ namespace Serenity.LembarKerja.MenuProses
     /// Serenity row for table menu_proses on the "eNotaris" connection. It maps one extra process
     /// attached to a worksheet, and read-only columns pulled in through the joins jIdLk,
     /// jJenisProses and jIdBank. Reading, modifying and deleting each need their own "Lembar Kerja"
-    /// permission. The lookup script, however, is published with Permission "*" and Expiration -1.
-    /// Any logged-in user can therefore fetch the LookupInclude columns (IdLk, JenisProses,
-    /// HargaProses), and a change to the table does not expire the script on its own.
+    /// permission. The lookup script needs the read permission too, lists the LookupInclude columns
+    /// (IdLk, JenisProses, HargaProses) of the caller's tenant only, and with Expiration -1 a change
+    /// to the table does not expire the script on its own.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("MenuProses"), TableName("menu_proses")]
     [DisplayName("Proses Lainnya"), InstanceName("Proses Lainnya")]
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class MenuProsesRow : Row<MenuProsesRow.RowFields>, IIdRow, INameRow
     {
         [DisplayName("Id"), Identity, IdProperty]

@@ -46,7 +46,7 @@ namespace Serenity.LembarKerja.MenuProses
                 // Both timestamps are stored in UTC and set to the same moment on create, so a new
                 // row shows creation equal to last update.
                 Row.TglBuat  = DateTime.Now.ToUniversalTime();
-                Row.TglUpdate = DateTime.Now.ToUniversalTime();
+                Row.TglUpdate = Row.TglBuat;
                 // int.Parse throws when the identifier is missing or not numeric, and the save
                 // then fails.
                 Row.BuatOleh = int.Parse(Context.User.GetIdentifier());

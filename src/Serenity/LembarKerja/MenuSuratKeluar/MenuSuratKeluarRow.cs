@@ -41,15 +41,16 @@ namespace Serenity.LembarKerja.MenuSuratKeluar
     /// <summary>
     /// Serenity entity for table menu_surat_keluar on connection "eNotaris". Reads, writes and
     /// deletes go through the "Lembar Kerja" permissions, so a user allowed on worksheets can reach
-    /// every outgoing letter row as well. The lookup script is open to any logged-in user ("*") and
-    /// Expiration = -1, so clients may keep a cached copy rather than refetch it.
+    /// every outgoing letter row of the tenant as well. The lookup script needs the read permission,
+    /// lists the caller's tenant's rows only, and has Expiration = -1, so clients may keep a cached
+    /// copy rather than refetch it.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("MenuSuratKeluar"), TableName("menu_surat_keluar")]
     [DisplayName("Surat Keluar"), InstanceName("Surat Keluar")]
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
     public sealed class MenuSuratKeluarRow : Row<MenuSuratKeluarRow.RowFields>, IIdRow, INameRow, IEntityWithJoins
     {
         [DisplayName("Id"), Identity, IdProperty]

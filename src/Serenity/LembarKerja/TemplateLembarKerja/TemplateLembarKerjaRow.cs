@@ -12,7 +12,7 @@ namespace Serenity.LembarKerja.TemplateLembarKerja
     [ReadPermission("Lembar Kerja:View")]
     [ModifyPermission("Lembar Kerja:Modify")]
     [DeletePermission("Lembar Kerja:Delete")]
-    [LookupScript(Permission = "*", Expiration = -1)]
+    [LookupScript(Expiration = -1, LookupType = typeof(MultiTenantRowLookup<>))]
 
     public sealed class TemplateLembarKerjaRow : Row<TemplateLembarKerjaRow.RowFields>,
             IIdRow
@@ -35,56 +35,56 @@ namespace Serenity.LembarKerja.TemplateLembarKerja
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? AktaPpat
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.AktaPpat[this];}
-            set { fields.AktaPpat[this] = (Int16)value; }
+            set { fields.AktaPpat[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Proses Lainnya")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? ProsesLainnya
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.ProsesLainnya[this];}
-            set { fields.ProsesLainnya[this] = (Int16)value; }
+            set { fields.ProsesLainnya[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Legalisasi")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? Legalisasi
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.Legalisasi[this];}
-            set { fields.Legalisasi[this] = (Int16)value; }
+            set { fields.Legalisasi[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Akta Notaris")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? AktaNotaris
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.AktaNotaris[this];}
-            set { fields.AktaNotaris[this] = (Int16)value; }
+            set { fields.AktaNotaris[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Akta Notaris Lain")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? AktaNotarisLain
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.AktaNotarisLain[this];}
-            set { fields.AktaNotarisLain[this] = (Int16)value; }
+            set { fields.AktaNotarisLain[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Pajak Titipan")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? PajakTititpan
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.PajakTititpan[this];}
-            set { fields.PajakTititpan[this] = (Int16)value; }
+            set { fields.PajakTititpan[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Waarmerking")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? Waarmerking
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.Waarmerking[this];}
-            set { fields.Waarmerking[this] = (Int16)value; }
+            set { fields.Waarmerking[this] = (Int16?)value; }
         }
 
         [NotNull, LookupInclude, DisplayName("Akta PPAT Luar Wilayah"), Column("AktaPPATWilayah")]
         public Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum? AktaPpatWilayah
         {
             get { return (Web.Modules.eNotaris.yaTidakEnum.yaTidakEnum?)fields.AktaPpatWilayah[this];}
-            set { fields.AktaPpatWilayah[this] = (Int16)value;}
+            set { fields.AktaPpatWilayah[this] = (Int16?)value;}
         }
 
         [DisplayName("Tenant Id")]

@@ -92,13 +92,13 @@ namespace SerenityInduk.Membership.Pages
 
 
         /// <summary>
-        /// Only writes the stored session id when it already equals sid, so the stored value is
-        /// left unchanged.
+        /// Makes sid the user's stored session id, so every other session of the user no longer
+        /// matches and is signed out on its next filtered request.
         /// </summary>
         public static void LogEveryoneElseOut(int userid, string sid)
         {
-            // check if userid and session id is same
-            var userFound = Cfg.ListUserLogin.Where(l => l.UserId == userid && l.Session == sid);
+            // check if the user has a stored session
+            var userFound = Cfg.ListUserLogin.Where(l => l.UserId == userid);
             if (userFound != null)
             {
                 List<UserLogin> lsUser = userFound.ToList<UserLogin>();
