@@ -18,6 +18,7 @@ namespace Serenity
         {
             this.sqlConnections = sqlConnections ?? throw new ArgumentNullException(nameof(sqlConnections));
             Context = context ?? throw new ArgumentNullException(nameof(context));
+            UserRetriever = userRetriever;
         }
 
         public string IdField { get; set; }
@@ -25,6 +26,8 @@ namespace Serenity
         public string TextField { get; set; }
 
         protected IRequestContext Context { get; }
+
+        protected IUserRetrieveService UserRetriever { get; }
 
         protected virtual void PrepareQuery(SqlQuery query)
         {

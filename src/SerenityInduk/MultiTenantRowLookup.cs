@@ -11,19 +11,16 @@ namespace Serenity
     /// </summary>
     public class MultiTenantRowLookup<TRow> : MultiTenantLookup<TRow> where TRow : class, IRow, new()
     {
-        private readonly IUserRetrieveService userRetriever;
-
         public MultiTenantRowLookup(ISqlConnections sqlConnections, IRequestContext context, IUserRetrieveService userRetriever)
             : base(sqlConnections, context, userRetriever)
         {
-            this.userRetriever = userRetriever;
         }
 
         protected override void PrepareQuery(SqlQuery query)
         {
             base.PrepareQuery(query);
             var tenantId = new TRow().Fields.FindByPropertyName("TenantId");
-            query.Where(new Criteria(tenantId) == Context.User.GetUserDefinition<UserDefinition>(userRetriever).TenantId);
+            query.Where(new Criteria(tenantId) == Context.User.GetUserDefinition<UserDefinition>(UserRetriever).TenantId);
         }
     }
 }
