@@ -2,7 +2,7 @@ using Serenity.ComponentModel;
 using System.ComponentModel;
 
 
-namespace SerenityInduk.Web.Modules.Administration.Tenant.StatusLKEnum
+namespace SerenityInduk.Web.Modules.Administration.Tenant.StatusTenantEnum
 {
     /// <summary>
     /// The key carries the eNotaris prefix although the type lives under Administration; lookups
