@@ -27,7 +27,7 @@ namespace SerenityInduk.ENotaris {
         /// </summary>
         protected override void PrepareQuery(SqlQuery query) {
             base.PrepareQuery(query);
-            var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
+            var userDefinition = User.GetUserDefinition<UserDefinition>(UserRetriever);
             query.Where(fld.TenantId == userDefinition.TenantId);
         }
     }

@@ -45,7 +45,7 @@ namespace SerenityInduk.ENotaris {
         /// Required display name, up to 100 characters; quick search runs against it and it names
         /// the row in lookups.
         /// </summary>
-        [DisplayName("Nama"), Size(100), NotNull, QuickSearch, NamePropertyAttribute]
+        [DisplayName("Nama"), Size(100), NotNull, QuickSearch, NameProperty]
         public string NmFile {
             get { return fields.NmFile[this]; }
             set { fields.NmFile[this] = value; }
@@ -83,7 +83,7 @@ namespace SerenityInduk.ENotaris {
         /// Upload paths are formatted with the row's TenantId first, so stored files group per
         /// tenant. Copies go to history when the file is replaced.
         /// </summary>
-        [DisplayName("File"), MultipleFileUploadEditorAttribute(CopyToHistory = true, FilenameFormat = "|TenantId|/Path/~"), NotNull, BerkasFormatter]
+        [DisplayName("File"), MultipleFileUploadEditor(CopyToHistory = true, FilenameFormat = "|TenantId|/Path/~"), NotNull, BerkasFormatter]
         public string Path {
             get { return fields.Path[this]; }
             set { fields.Path[this] = value; }

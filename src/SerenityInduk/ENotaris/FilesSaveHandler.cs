@@ -31,7 +31,7 @@ namespace SerenityInduk.ENotaris {
             // On create, the tenant, both author ids and both UTC timestamps are set to the same
             // caller and moment. On update only UpdateOleh and TglUpdate change, so the tenant and
             // the creation data are kept from the stored row.
-            var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
+            var userDefinition = User.GetUserDefinition<UserDefinition>(UserRetriever);
             if (IsCreate) {
                 Row.TenantId = userDefinition.TenantId;
                 // int.Parse throws if the identifier is null or not numeric, which aborts the

@@ -25,7 +25,7 @@ namespace SerenityInduk.ENotaris {
             set { fields.IdJenisFile[this] = value; }
         }
 
-        [DisplayName("Nama Jenis"), Size(255), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Nama Jenis"), Size(255), QuickSearch, NameProperty]
         public string NmJenis {
             get { return fields.NmJenis[this]; }
             set { fields.NmJenis[this] = value; }

@@ -27,7 +27,7 @@ namespace SerenityInduk.ENotaris {
         protected override void BeforeSave() {
             base.BeforeSave();
 
-            var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
+            var userDefinition = User.GetUserDefinition<UserDefinition>(UserRetriever);
             // TenantId is the caller's on create and the stored one on update, so an update never
             // moves a type to another tenant.
             if (IsCreate) {

@@ -22,7 +22,7 @@ namespace SerenityInduk.ENotaris {
         /// </summary>
         protected override void ApplyFilters(SqlQuery query) {
             base.ApplyFilters(query);
-            var userDefinition = (User.GetUserDefinition<UserDefinition>(UserRetriever));
+            var userDefinition = User.GetUserDefinition<UserDefinition>(UserRetriever);
             query.Where(fld.TenantId == userDefinition.TenantId);
         }
     }

@@ -135,7 +135,7 @@ namespace SerenityInduk.Membership.Pages
 
             // Impersonation sessions and user id 1 are exempt and may stay signed in alongside
             // another session.
-            if (LoginLimit.IsYourLoginStillTrue(userid, httpContext.Session.GetString("sessionid").ToString()) == false 
+            if (LoginLimit.IsYourLoginStillTrue(userid, httpContext.Session.GetString("sessionid")) == false 
                 && !(authType == "Impersonation") && userid != 1)
             {
                 // set session variables for client-side secure logout ... anti back to login page
