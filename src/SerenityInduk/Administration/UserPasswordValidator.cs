@@ -1,5 +1,6 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
+using MySql.Data.MySqlClient;
 using Serenity;
 using Serenity.Abstractions;
 using Serenity.Data;
@@ -35,9 +36,9 @@ namespace SerenityInduk.Administration
             if (string.IsNullOrEmpty(password))
                 return PasswordValidationResult.EmptyPassword;
 
-            using var connection = new MySql.Data.MySqlClient.MySqlConnection(Cfg.KoneksiDefault);
+            using var connection = new MySqlConnection(Cfg.KoneksiDefault);
             connection.Open();
-            using var command = new MySql.Data.MySqlClient.MySqlCommand(
+            using var command = new MySqlCommand(
                 "select Username, PasswordHash, PasswordSalt, Status from users where Username=@Username", connection);
             command.Parameters.AddWithValue("@Username", username.Trim());
             using var reader = command.ExecuteReader();

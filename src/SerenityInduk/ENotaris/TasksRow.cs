@@ -16,7 +16,7 @@ using System.ComponentModel;
 [DisplayName("Tasks"), InstanceName("Tasks")]
 [ReadPermission("Task:View")]
 [ModifyPermission("Task:Modify")]
-[Serenity.Data.Mapping.TableName("tasks")]
+[TableName("tasks")]
 [LookupScript(Permission = "*", Expiration = -1, LookupType = typeof(Serenity.MultiTenantRowLookup<>))]
 [ConnectionKey("eNotaris"), Module("ENotaris")]
 public sealed class TasksRow : Row<TasksRow.RowFields>, IIdRow, INameRow
