@@ -9,7 +9,7 @@ namespace Serenity.LembarKerja.MenuNotaris.Columns
     /// </summary>
     [ColumnsScript("MenuNotaris.MenuNotarisReports")]
     [BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
-    public class MenuNotarisReportsColumn
+    public class MenuNotarisReportsColumns
     {
         [Width(260)]
         public int JenisAkta { get; set; }

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuPpat.Columns
     /// Report grid published under its own key, so it is kept separate from the entry grid.
     /// </summary>
     [ColumnsScript("ENotaris.MenuPpatReports"), BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
-    public class MenuPpatColumnsReports
+    public class MenuPpatReportsColumns
     {
         [Width(180)]
         public Int32 JenisAkta { get; set; }

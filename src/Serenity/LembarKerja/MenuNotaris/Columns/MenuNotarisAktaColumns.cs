@@ -11,7 +11,7 @@ namespace Serenity.LembarKerja.MenuNotaris.Columns
     /// </summary>
     [ColumnsScript("MenuNotaris.MenuNotarisAkta")]
     [BasedOnRow(typeof(MenuAktaRow), CheckNames = true)]
-    public  class MenuNotarisAktaColumn
+    public class MenuNotarisAktaColumns
     {
         [Width(260), QuickFilter]
         public Int32 JenisAkta { get; set; }
