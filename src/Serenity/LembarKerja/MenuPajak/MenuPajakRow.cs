@@ -41,7 +41,7 @@ namespace Serenity.LembarKerja.MenuPajak
         /// ForeignKey makes Serenity use the LembarKerjaRow id field. Because it is a left join, a
         /// missing worksheet gives null IdLk fields instead of dropping the row.
         /// </summary>
-        [DisplayName("Id Lk"), PrimaryKey, ForeignKey(typeof(Serenity.LembarKerja.LembarKerjaRow), null), LeftJoin("jIdLk"), Updatable(false), TextualField("IdLkNmLk"), LookupInclude]
+        [DisplayName("Id Lk"), PrimaryKey, ForeignKey(typeof(LembarKerjaRow), null), LeftJoin("jIdLk"), Updatable(false), TextualField("IdLkNmLk"), LookupInclude]
         public Int32? IdLk
         {
             get { return fields.IdLk[this]; }

@@ -58,7 +58,7 @@ namespace Serenity.LembarKerja.MenuProses
         /// JenisProses* fields. InplaceAdd lets a user create a new type from inside the editor.
         /// </summary>
         [DisplayName("Jenis"), NotNull]
-        [LookupEditor(typeof(Serenity.LembarKerja.JenisProsesLookup), InplaceAdd = true,
+        [LookupEditor(typeof(JenisProsesLookup), InplaceAdd = true,
             DialogType = "Serenity.LembarKerja.JenisProses.JenisProses")]
         [ForeignKey("jenis_proses", "Id")]
         [LeftJoin("jJenisProses"), TextualField("JenisProsesNmProses"), LookupInclude]
@@ -162,14 +162,14 @@ namespace Serenity.LembarKerja.MenuProses
         [DisplayName("Dibuat"), Serenity.Klien.UserFormatter]
         public Int32? BuatOleh
         {
-            get { return (Int32?)fields.BuatOleh[this]; }
+            get { return fields.BuatOleh[this]; }
             set { fields.BuatOleh[this] = value; }
         }
 
         [DisplayName("Diupdate"), LookupEditor(typeof(UserRow)), Serenity.Klien.UserFormatter]
         public Int32? UpdateOleh
         {
-            get { return (Int32?)fields.UpdateOleh[this]; }
+            get { return fields.UpdateOleh[this]; }
             set { fields.UpdateOleh[this] = value; }
         }
 

@@ -22,7 +22,7 @@ namespace Serenity.LembarKerja.MenuSuratKeluar
     /// </summary>
     private IUserRetrieveService UserRetriever { get; }
 
-    private static MenuSuratKeluarRow.RowFields fld => Row<MenuSuratKeluarRow.RowFields>.Fields;
+    private static MenuSuratKeluarRow.RowFields fld => MenuSuratKeluarRow.Fields;
 
     /// <summary>
     /// Creates a new instance of the

@@ -32,7 +32,7 @@ namespace Serenity.LembarKerja.MenuSuratKeluar
             set { fields.Id[this] = value; }
         }
 
-        [DisplayName("Kat Surat"), ]
+        [DisplayName("Kat Surat")]
         public Int32? KatSurat
         {
             get { return fields.KatSurat[this]; }

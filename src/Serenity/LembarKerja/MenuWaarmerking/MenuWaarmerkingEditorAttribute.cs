@@ -6,12 +6,12 @@ namespace Serenity.LembarKerja.MenuWaarmerking
     public class MenuWaarmerkingEditorAttribute : ComponentModel.CustomEditorAttribute
     {
         /// <summary>
-        /// Key must match the base constructor string and the client class name.
+        /// Key must match the client class name.
         /// </summary>
         public const string Key = "Serenity.LembarKerja.MenuWaarmerking.MenuWaarmerkingEditor";
 
         public MenuWaarmerkingEditorAttribute()
-            : base("Serenity.LembarKerja.MenuWaarmerking.MenuWaarmerkingEditor")
+            : base(Key)
         {
         }
     }

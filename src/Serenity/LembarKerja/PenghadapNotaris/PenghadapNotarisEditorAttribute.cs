@@ -6,12 +6,12 @@ namespace Serenity.LembarKerja.PenghadapNotaris
     public class PenghadapNotarisEditorAttribute : ComponentModel.CustomEditorAttribute
     {
         /// <summary>
-        /// Key must match the base constructor string and the client class name.
+        /// Key must match the client class name.
         /// </summary>
         public const string Key = "Serenity.LembarKerja.PenghadapNotaris.PenghadapNotarisEditor";
 
         public PenghadapNotarisEditorAttribute()
-            : base("Serenity.LembarKerja.PenghadapNotaris.PenghadapNotarisEditor")
+            : base(Key)
         {
         }
     }

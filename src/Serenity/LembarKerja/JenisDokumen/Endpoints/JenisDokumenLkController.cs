@@ -17,7 +17,7 @@ namespace Serenity.LembarKerja.JenisDokumen.Endpoints
     /// Services/ENotaris/JenisDokumenLk/List.
     /// </summary>
     [Route("Services/ENotaris/JenisDokumenLk/[action]")]
-    [Data.ConnectionKey(typeof(MyRow)), ServiceAuthorize(typeof(MyRow))]
+    [ConnectionKey(typeof(MyRow)), ServiceAuthorize(typeof(MyRow))]
     public class JenisDokumenLkController : ServiceEndpoint
     {
         /// <summary>

@@ -64,7 +64,7 @@ namespace Serenity.LembarKerja.JenisSertifTanah.Endpoints
             [FromServices] IJenisSertifTanahListHandler handler, [FromServices] IExcelExporter exporter)
         {
             var data = List(connection, request, handler).Entities;
-            var bytes = exporter.Export(data, typeof(JenisSertifTanah.Columns.JenisSertifTanahColumns), request.ExportColumns);
+            var bytes = exporter.Export(data, typeof(Columns.JenisSertifTanahColumns), request.ExportColumns);
             // File name carries the server's local time, e.g.
             // JenisSertifTanahList_20240131_154502.xlsx for 15:45:02.
             return ExcelContentResult.Create(bytes, "JenisSertifTanahList_" +

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuPpatLuarWilayah.Pages
     /// <summary>
     /// Page access uses the MenuAktaRow permission, so it is shared with the other deed pages.
     /// </summary>
-    [PageAuthorize(typeof(Serenity.LembarKerja.MenuAktaRow))]
+    [PageAuthorize(typeof(MenuAktaRow))]
     [LoginLimit]
     public class MenuPpatLuarWilayahController : Controller
     {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuWaarmerking.Pages
     /// <summary>
     /// Access uses the MenuAktaRow permission; LoginLimit applies on top of it.
     /// </summary>
-    [PageAuthorize(typeof(Serenity.LembarKerja.MenuAktaRow))]
+    [PageAuthorize(typeof(MenuAktaRow))]
     [LoginLimit]
     public class MenuWaarmerkingController : Controller
     {
