@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace Serenity.LembarKerja.JenisSertifTanah
 {
     /// <summary>
-    /// Rows map to the jenis_sert_tanah table on the eNotaris connection; every row carries a
+    /// Rows map to the jenis_sertif_tanah table on the eNotaris connection; every row carries a
     /// TenantId so handlers can scope each query to the caller's tenant.
     /// </summary>
     [ConnectionKey("eNotaris"), Module("JenisSertifTanah"), TableName("jenis_sertif_tanah")]

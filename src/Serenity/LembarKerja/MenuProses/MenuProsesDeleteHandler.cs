@@ -7,7 +7,7 @@ namespace Serenity.LembarKerja.MenuProses
     using MyRow = MenuProsesRow;
 
     /// <summary>
-    /// Deletes process types, restricted to the caller's own tenant.
+    /// Deletes extra processes, restricted to the caller's own tenant.
     /// </summary>
     public class MenuProsesDeleteHandler : DeleteRequestHandler<MyRow>, IMenuProsesDeleteHandler
     {

@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuProses
     using MyRow = MenuProsesRow;
 
     /// <summary>
-    /// Lists process types for the grid and the Excel export, showing only the caller's tenant.
+    /// Lists extra processes for the grid and the Excel export, showing only the caller's tenant.
     /// </summary>
     public class MenuProsesListHandler : ListRequestHandler<MyRow>, IMenuProsesListHandler
     {

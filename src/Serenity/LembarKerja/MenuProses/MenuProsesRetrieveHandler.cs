@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuProses
     using MyRow = MenuProsesRow;
 
     /// <summary>
-    /// Loads a single process-type record for the current user, limited to that user's own tenant.
+    /// Loads a single extra-process record for the current user, limited to that user's own tenant.
     /// </summary>
     public class MenuProsesRetrieveHandler : RetrieveRequestHandler<MyRow>, IMenuProsesRetrieveHandler
     {

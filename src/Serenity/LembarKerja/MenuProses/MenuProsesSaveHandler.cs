@@ -8,7 +8,7 @@ namespace Serenity.LembarKerja.MenuProses
     using MyRow = MenuProsesRow;
 
     /// <summary>
-    /// Creates and updates process types, stamping audit fields and the tenant on the server.
+    /// Creates and updates extra processes, stamping audit fields and the tenant on the server.
     /// </summary>
     public class MenuProsesSaveHandler : SaveRequestHandler<MyRow>, IMenuProsesSaveHandler
     {

@@ -5,7 +5,7 @@ namespace Serenity.LembarKerja.MenuProses.Columns
     using Serenity.ComponentModel;
 
     /// <summary>
-    /// Main grid layout for process types, published under the script name MenuProses.MenuProses,
+    /// Main grid layout for extra processes, published under the script name MenuProses.MenuProses,
     /// and also used for the Excel export.
     /// </summary>
     [BasedOnRow(typeof(MenuProsesRow), CheckNames = true)]

@@ -5,7 +5,7 @@ namespace Serenity.LembarKerja.MenuProses.Columns
     using Serenity.ComponentModel;
 
     /// <summary>
-    /// Report grid layout for process types, published under the script name
+    /// Report grid layout for extra processes, published under the script name
     /// MenuProses.MenuProsesReports.
     /// </summary>
     [BasedOnRow(typeof(MenuProsesRow), CheckNames = true)]

@@ -17,7 +17,7 @@ namespace Serenity.LembarKerja.TemplateLembarKerja.Forms
         
         /// <summary>
         /// UntilNext applies half width to this field and each one after it, up to the next layout
-        /// attribute. New ones therefore start at zero.
+        /// attribute. DefaultValue(0) makes new ones start at zero.
         /// </summary>
         [HalfWidth(UntilNext = true), RadioButtonEditor(EnumKey ="eNotaris.yaTidakEnum")]
         [DefaultValue(0)]
