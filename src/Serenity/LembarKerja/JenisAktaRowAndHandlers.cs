@@ -208,8 +208,8 @@ namespace Serenity.LembarKerja
                 Row.TenantId = user.TenantId;
                 // Both stamps come from separate DateTime.Now calls and may differ by a few ticks.
                 // Times are stored as UTC.
-                Row.TglBuat = (DateTime?)(System.DateTime.Now).ToUniversalTime();
-                Row.TglUpdate = (DateTime?)(System.DateTime.Now).ToUniversalTime();
+                Row.TglBuat = DateTime.Now.ToUniversalTime();
+                Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 // Assumes the user identifier is numeric; a non-numeric identifier throws
                 // FormatException and the save fails.
                 Row.BuatOleh = int.Parse(Context.User.GetIdentifier());
@@ -221,7 +221,7 @@ namespace Serenity.LembarKerja
                 // Reassigned on update so the row cannot be moved to another office by the request
                 // body.
                 Row.TenantId = user.TenantId;
-                Row.TglUpdate = (DateTime?)(System.DateTime.Now).ToUniversalTime();
+                Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 Row.UpdateOleh = int.Parse(Context.User.GetIdentifier());
             }
         }

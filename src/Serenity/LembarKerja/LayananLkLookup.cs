@@ -25,7 +25,7 @@ namespace Serenity.LembarKerja
 
             using (var connection = new MySqlConnection(Cfg.KoneksiDefault))
             {
-                ((IDbConnection)connection).Open();
+                connection.Open();
 
                 MySqlCommand cmd = new MySqlCommand("select * from users where UserId=@UserId", connection);
                 cmd.Parameters.AddWithValue("@UserId", Int32.Parse(Context.User.GetIdentifier()));
@@ -34,7 +34,7 @@ namespace Serenity.LembarKerja
 
                 Int32 ida = Int32.Parse(rdr["TenantId"].ToString());
                 
-                ((IDbConnection)connection).Close();
+                connection.Close();
 
                 
             query.Distinct(true).Select(fld.Id).Select(fld.Layanan).Where(fld.TenantId == ida);

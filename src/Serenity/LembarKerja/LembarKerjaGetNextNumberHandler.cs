@@ -37,9 +37,9 @@ namespace Serenity.LembarKerja
             mcom.Parameters.AddWithValue("@UserId", UserId);
             MySqlDataReader mrd = mcom.ExecuteReader();
             mrd.Read();
-            int? tenantId = int.Parse(mrd["TenantId"].ToString());
+            int tenantId = int.Parse(mrd["TenantId"].ToString());
             mcon.Close();
-            return GetNextNumberHelper.GetNextNumber(connection, request, LembarKerjaRow.Fields.NoOrder, LembarKerjaRow.Fields.TenantId, (int)tenantId);
+            return GetNextNumberHelper.GetNextNumber(connection, request, LembarKerjaRow.Fields.NoOrder, LembarKerjaRow.Fields.TenantId, tenantId);
         }
     }
 }

@@ -95,7 +95,6 @@ namespace Serenity.LembarKerja.Endpoints
             // Dk is read over a separate MySql connection outside the unit of work, because the
             // row must be read before it is deleted.
             using (var conDef = new MySql.Data.MySqlClient.MySqlConnection(SerenityInduk.Cfg.KoneksiDefault))
-            using (var conNo = new MySql.Data.MySqlClient.MySqlConnection(SerenityInduk.Cfg.KoneksieNotaris))
             {
                 conDef.Open();
                 MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("select * from keuangan where Id = @Id", conDef);
