@@ -48,15 +48,15 @@ namespace Serenity.LembarKerja
                 throw new ArgumentNullException("sqlConnections");
 
             var o = KeuanganRow.Fields;
-            var u = SerenityInduk.Administration.UserRow.Fields;
+            var u = UserRow.Fields;
             int tenantId;
-            using (var connection = sqlConnections.NewFor<SerenityInduk.Administration.UserRow>())
+            using (var connection = sqlConnections.NewFor<UserRow>())
             {
-                var moUser = connection.List<SerenityInduk.Administration.UserRow>(u.UserId == int.Parse(this.User.GetIdentifier()));                
+                var moUser = connection.List<UserRow>(u.UserId == int.Parse(this.User.GetIdentifier()));                
                 tenantId = int.Parse(moUser[0].TenantId.ToString());
             }
 
-            var kli = Serenity.Klien.KlienRow.Fields;
+            var kli = KlienRow.Fields;
             
             // The key holds tenant and both range strings, so each office and range gets its own
             // entry; a null bound adds nothing, so the default month keys as
@@ -190,11 +190,11 @@ namespace Serenity.LembarKerja
                         }                        
                     }
 
-                    using (var connection = sqlConnections.NewFor<Serenity.Klien.KlienRow>())
+                    using (var connection = sqlConnections.NewFor<KlienRow>())
                     {
                         // Clients are read on their own connection, filtered only by tenant, not
                         // by the date range.
-                        var moKlien = connection.List<Serenity.Klien.KlienRow>(kli.TenantId == tenantId);
+                        var moKlien = connection.List<KlienRow>(kli.TenantId == tenantId);
                         m.arrPelanggan = moKlien;
                     }
 
@@ -228,7 +228,7 @@ namespace Serenity.LembarKerja
         /// Jmlh in these rows is formatted text, not a number.
         /// </summary>
         public List<KeuanganRow> arrBayarBaru { get; set; }
-        public List<Serenity.Klien.KlienRow> arrPelanggan { get; set; }
+        public List<KlienRow> arrPelanggan { get; set; }
         public List<KeuanganRow> arrTagihanBaru { get; set; }
     }
 }

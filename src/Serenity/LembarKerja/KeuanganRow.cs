@@ -88,11 +88,11 @@ namespace Serenity.LembarKerja
         /// back on read, so enum member numbers must stay in step with the stored values.
         /// </summary>
         [DisplayName("Jenis"), Column("DK"), NotNull, LookupInclude]
-        public Serenity.Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum? Dk
+        public KeuanganStatusEnum? Dk
         {
             // An int in the column with no matching enum member still casts without error and
             // yields an undefined enum value.
-            get { return (Serenity.Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum?)fields.Dk[this]; }
+            get { return (KeuanganStatusEnum?)fields.Dk[this]; }
             set { fields.Dk[this] = (int?)value; }
         }
 
