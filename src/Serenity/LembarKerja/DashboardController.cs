@@ -76,8 +76,8 @@ namespace Serenity.LembarKerja
                          // This runs from the first to the last day of the current month. For
                          // example, in February 2024 the range is 1 Feb 00:00 to 29 Feb 23:59:59.
                          DateTime tglFrom = new DateTime(thnskrg, blnskrg, 1);
-                         DateTime tglh = tglFrom.AddMonths(1);
-                         DateTime tglTo = tglh.AddSeconds(-1);
+                         DateTime tglBulanDepan = tglFrom.AddMonths(1);
+                         DateTime tglTo = tglBulanDepan.AddSeconds(-1);
 
                          // Status codes used here are 0 draft, 1 waiting, 2 active, 3 done and 4
                          // cancelled. TotalOrder ignores status, so it also counts any other
@@ -165,8 +165,8 @@ namespace Serenity.LembarKerja
                          var thnskrg = DateTime.Now.Year;
                          var blnskrg = DateTime.Now.Month;
                          DateTime tglFrom = new DateTime(thnskrg, blnskrg, 1);
-                         DateTime tglh = tglFrom.AddMonths(1);
-                         DateTime tglTo = tglh.AddSeconds(-1);
+                         DateTime tglBulanDepan = tglFrom.AddMonths(1);
+                         DateTime tglTo = tglBulanDepan.AddSeconds(-1);
                          // Only notes of type "log" are shown: the ten newest by Tgl.
                          StatusModel.arrLogNote = connection.List<LogNoteRow>((
                             ((l.Type == "log") && (l.Tgl >= tglFrom) && (l.Tgl <= tglTo)) && (l.TenantId == tenantId))).OrderByDescending(l=>l.Tgl).Take(10).ToList();

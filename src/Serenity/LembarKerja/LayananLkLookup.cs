@@ -32,12 +32,12 @@ namespace Serenity.LembarKerja
                 MySqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
 
-                Int32 ida = Int32.Parse(rdr["TenantId"].ToString());
+                Int32 tenantId = Int32.Parse(rdr["TenantId"].ToString());
                 
                 connection.Close();
 
                 
-            query.Distinct(true).Select(fld.Id).Select(fld.Layanan).Where(fld.TenantId == ida);
+            query.Distinct(true).Select(fld.Id).Select(fld.Layanan).Where(fld.TenantId == tenantId);
             }
         }
     }

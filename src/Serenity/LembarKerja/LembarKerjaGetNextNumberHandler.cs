@@ -11,14 +11,14 @@ namespace Serenity.LembarKerja
 {
     public static class GetNextNumberHelper
     {
-        public static GetNextNumberResponse GetNextNumber(IDbConnection connection, GetNextNumberRequest request, Field field, Field tenantId, int valueTenant)
+        public static GetNextNumberResponse GetNextNumber(IDbConnection connection, GetNextNumberRequest request, Field field, Field tenantIdField, int tenantId)
         {
             string prefix = request.Prefix ?? "";
             var max = connection.Query<string>(new SqlQuery()
-                .From(tenantId.Fields)
+                .From(tenantIdField.Fields)
                 .Select(Sql.Max(field.Expression))
-                .Select(Sql.Max(tenantId.Expression))
-                .Where(tenantId == valueTenant & field.StartsWith(prefix) & field >= prefix.PadRight(request.Length, '0') & field <= prefix.PadRight(request.Length, '9')))
+                .Select(Sql.Max(tenantIdField.Expression))
+                .Where(tenantIdField == tenantId & field.StartsWith(prefix) & field >= prefix.PadRight(request.Length, '0') & field <= prefix.PadRight(request.Length, '9')))
                 .FirstOrDefault();
             var response = new GetNextNumberResponse();
             response.Number = max == null || !long.TryParse(max.Substring(prefix.Length), out var n) ? 1 : (n + 1);
