@@ -209,7 +209,6 @@ namespace Serenity.LembarKerja
     /// </summary>
     public class DashboardKeuanganPageModel
     {
-        //DashboardKeuangan
         public long Tagihan { get; set; }
         public long Bayar { get; set; }
         public long HapusHutang { get; set; }

@@ -46,8 +46,7 @@ namespace Serenity.LembarKerja
         }
 
         /// <summary>
-        /// Stored as an Int32 column but exposed as the enum. The setter casts value straight to
-        /// Int32, so assigning null throws rather than clearing the field.
+        /// Stored as an Int32 column but exposed as the enum.
         /// </summary>
         [DisplayName("Tipe Akta"), NotNull, LookupInclude, QuickFilter]
         public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum? TypeAkta

@@ -29,7 +29,7 @@ namespace Serenity.LembarKerja
 {
     /// <summary>
     /// Opening this page needs the permission set on KeuanganRow, unlike the dashboard controller,
-    /// which carries only LoginLimit.
+    /// which asks only for a signed-in user.
     /// </summary>
     [PageAuthorize(typeof(KeuanganRow))]
     [LoginLimit]

@@ -404,8 +404,8 @@ namespace Serenity.LembarKerja
         }
 
         /// <summary>
-        /// No code here fills the audit fields TglBuat, TglUpdate, BuatOleh and UpdateOleh; they
-        /// hold whatever the save request or the database puts in them.
+        /// MenuAktaSaveHandler fills the audit fields TglBuat, TglUpdate, BuatOleh and UpdateOleh on
+        /// create, and TglUpdate and UpdateOleh again on update.
         /// </summary>
         [DisplayName("Tgl Buat"), TglFormatter(WithTime = true)]
         public DateTime? TglBuat

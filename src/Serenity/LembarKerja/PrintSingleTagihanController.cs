@@ -30,7 +30,7 @@ namespace Serenity.LembarKerja
             RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
             using (var connection = sqlConnections.NewFor<ProfileNotarisRow>())
             {
-                // Only a invoice of the signed-in user's own office is printed.
+                // Only an invoice of the signed-in user's own office is printed.
                 var tenantId = User.GetUserDefinition<SerenityInduk.UserDefinition>(userRetriever).TenantId;
                 if (TenantId != tenantId.ToString() || connection.Count<KeuanganRow>(KeuanganRow.Fields.Id == int.Parse(IdTagihan) & KeuanganRow.Fields.TenantId == tenantId) == 0)
                     return NotFound();

@@ -19,8 +19,7 @@ namespace Serenity.LembarKerja.Endpoints
         public SaveResponse Create(IUnitOfWork uow, SaveRequest<MyRow> request,
             [FromServices] IMenuAktaSaveHandler handler)
         {
-            // Create and update share one save handler, which decides the behaviour from the
-            // request.
+            // Create and update share one save handler.
             return handler.Create(uow, request);
         }
 

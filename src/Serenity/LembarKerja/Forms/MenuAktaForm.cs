@@ -59,7 +59,7 @@ namespace Serenity.LembarKerja.Forms
         public String Catatan { get; set; }
         /// <summary>
         /// The first and second party are ids, while the transferring and receiving parties are
-        /// free text.
+        /// delimited lists of client ids in one string.
         /// </summary>
         public Int32 PihakPertama { get; set; }
         public Int32 PihakKedua { get; set; }
