@@ -118,7 +118,7 @@ namespace Serenity.LembarKerja
         /// KlienId is edited through KlienLookup with in-place add, so new clients can be created
         /// from this form; it is also searched by quick search.
         /// </summary>
-        [DisplayName("Pelanggan "), LookupEditor(typeof(Serenity.Klien.KlienLookup), InplaceAdd = true, DialogType = "Serenity.Klien.Klien"), KlienFormatter(), LookupInclude, QuickSearch]
+        [DisplayName("Pelanggan "), LookupEditor(typeof(KlienLookup), InplaceAdd = true, DialogType = "Serenity.Klien.Klien"), KlienFormatter(), LookupInclude, QuickSearch]
         public Int32? KlienId
         {
             get { return fields.KlienId[this]; }

@@ -54,7 +54,7 @@ namespace Serenity.LembarKerja
         {
             base.PrepareQuery(query);
 
-            var user = User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
+            var user = User.GetUserDefinition<UserDefinition>(UserRetriever);
             query.Where(fld.TenantId == user.TenantId);
         }
     }
@@ -74,7 +74,7 @@ namespace Serenity.LembarKerja
         {
             base.ApplyFilters(query);
 
-            var user = User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
+            var user = User.GetUserDefinition<UserDefinition>(UserRetriever);
             query.Where(fld.TenantId == user.TenantId);
         }
     }
