@@ -88,11 +88,11 @@ namespace Serenity.LembarKerja
         /// back on read, so enum member numbers must stay in step with the stored values.
         /// </summary>
         [DisplayName("Jenis"), Column("DK"), NotNull, LookupInclude]
-        public Serenity.Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum? Dk
+        public KeuanganStatusEnum? Dk
         {
             // An int in the column with no matching enum member still casts without error and
             // yields an undefined enum value.
-            get { return (Serenity.Web.Modules.eNotaris.KeuanganStatusEnum.KeuanganStatusEnum?)fields.Dk[this]; }
+            get { return (KeuanganStatusEnum?)fields.Dk[this]; }
             set { fields.Dk[this] = (int?)value; }
         }
 
@@ -118,7 +118,7 @@ namespace Serenity.LembarKerja
         /// KlienId is edited through KlienLookup with in-place add, so new clients can be created
         /// from this form; it is also searched by quick search.
         /// </summary>
-        [DisplayName("Pelanggan "), LookupEditor(typeof(Serenity.Klien.KlienLookup), InplaceAdd = true, DialogType = "Serenity.Klien.Klien"), KlienFormatter(), LookupInclude, QuickSearch]
+        [DisplayName("Pelanggan "), LookupEditor(typeof(KlienLookup), InplaceAdd = true, DialogType = "Serenity.Klien.Klien"), KlienFormatter(), LookupInclude, QuickSearch]
         public Int32? KlienId
         {
             get { return fields.KlienId[this]; }

@@ -25,19 +25,19 @@ namespace Serenity.LembarKerja
 
             using (var connection = new MySqlConnection(Cfg.KoneksiDefault))
             {
-                ((IDbConnection)connection).Open();
+                connection.Open();
 
                 MySqlCommand cmd = new MySqlCommand("select * from users where UserId=@UserId", connection);
                 cmd.Parameters.AddWithValue("@UserId", Int32.Parse(Context.User.GetIdentifier()));
                 MySqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
 
-                Int32 ida = Int32.Parse(rdr["TenantId"].ToString());
+                Int32 tenantId = Int32.Parse(rdr["TenantId"].ToString());
                 
-                ((IDbConnection)connection).Close();
+                connection.Close();
 
                 
-            query.Distinct(true).Select(fld.Id).Select(fld.Layanan).Where(fld.TenantId == ida);
+            query.Distinct(true).Select(fld.Id).Select(fld.Layanan).Where(fld.TenantId == tenantId);
             }
         }
     }

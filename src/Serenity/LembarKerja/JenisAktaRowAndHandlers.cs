@@ -46,8 +46,7 @@ namespace Serenity.LembarKerja
         }
 
         /// <summary>
-        /// Stored as an Int32 column but exposed as the enum. The setter casts value straight to
-        /// Int32, so assigning null throws rather than clearing the field.
+        /// Stored as an Int32 column but exposed as the enum.
         /// </summary>
         [DisplayName("Tipe Akta"), NotNull, LookupInclude, QuickFilter]
         public Web.Modules.eNotaris.MenuAktaEnum.MenuAktaEnum? TypeAkta
@@ -208,8 +207,8 @@ namespace Serenity.LembarKerja
                 Row.TenantId = user.TenantId;
                 // Both stamps come from separate DateTime.Now calls and may differ by a few ticks.
                 // Times are stored as UTC.
-                Row.TglBuat = (DateTime?)(System.DateTime.Now).ToUniversalTime();
-                Row.TglUpdate = (DateTime?)(System.DateTime.Now).ToUniversalTime();
+                Row.TglBuat = DateTime.Now.ToUniversalTime();
+                Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 // Assumes the user identifier is numeric; a non-numeric identifier throws
                 // FormatException and the save fails.
                 Row.BuatOleh = int.Parse(Context.User.GetIdentifier());
@@ -221,7 +220,7 @@ namespace Serenity.LembarKerja
                 // Reassigned on update so the row cannot be moved to another office by the request
                 // body.
                 Row.TenantId = user.TenantId;
-                Row.TglUpdate = (DateTime?)(System.DateTime.Now).ToUniversalTime();
+                Row.TglUpdate = DateTime.Now.ToUniversalTime();
                 Row.UpdateOleh = int.Parse(Context.User.GetIdentifier());
             }
         }
