@@ -40,19 +40,19 @@ namespace Serenity.LogNote
             // sends for them are overwritten.
             if (IsCreate)
             {
-                Row.Tgl = (DateTime?)DateTime.Now.ToUniversalTime();
+                Row.Tgl = DateTime.Now.ToUniversalTime();
                 // Int32.Parse throws if the identifier is not numeric.
-                Row.UserId = (Int32?)Int32.Parse(Context.User.GetIdentifier());
-                Row.TenantId = (Int32?)login.TenantId;
+                Row.UserId = Int32.Parse(Context.User.GetIdentifier());
+                Row.TenantId = login.TenantId;
             }
             
             // An update also stamps the editor and the current time, replacing the original author
             // and date.
             if (IsUpdate)
             {
-                Row.TenantId = (Int32?)login.TenantId;
-                Row.Tgl = (DateTime?)DateTime.Now.ToUniversalTime();
-                Row.UserId = (Int32?)Int32.Parse(Context.User.GetIdentifier());
+                Row.TenantId = login.TenantId;
+                Row.Tgl = DateTime.Now.ToUniversalTime();
+                Row.UserId = Int32.Parse(Context.User.GetIdentifier());
             }
         }
         
