@@ -13,7 +13,7 @@ using MyRow = Serenity.Partner.PartnerRow;
 namespace Serenity.Partner
 {
     /// <summary>
-    /// Expiration -1 with Permission "*": any signed-in user can load it, and the tenant filter
+    /// Expiration -1 with Permission "*": anyone can load it, and the tenant filter
     /// below is what limits the rows.
     /// </summary>
     [LookupScript("eNotaris.PartnerLookup", Permission = "*", Expiration =-1)]
@@ -31,19 +31,19 @@ namespace Serenity.Partner
             var fld = MyRow.Fields;
             // The tenant is read from the users table on a separate connection each time the query
             // is prepared, rather than from the claims.
-            using (MySqlConnection sqlConnection2 = new(Cfg.KoneksiDefault))
+            using (MySqlConnection connection = new(Cfg.KoneksiDefault))
             {
-                sqlConnection2.Open();
-                MySqlCommand command3 = new MySqlCommand(
+                connection.Open();
+                MySqlCommand command = new MySqlCommand(
                     "select * from users where UserId=@UserId"
-                       , sqlConnection2);
-                command3.Parameters.AddWithValue("@UserId", int.Parse(Context.User.GetIdentifier()));
-                MySqlDataReader reader = command3.ExecuteReader();
+                       , connection);
+                command.Parameters.AddWithValue("@UserId", int.Parse(Context.User.GetIdentifier()));
+                MySqlDataReader reader = command.ExecuteReader();
                 // The result of Read is not checked; if no users row exists, reading TenantId
                 // throws and the lookup fails.
                 reader.Read();
                 int tenantId = int.Parse(reader["TenantId"].ToString());
-                sqlConnection2.Close();
+                connection.Close();
                 // Only Id and DisplayNm are selected, matching IdField and TextField set in the
                 // constructor.
                 query.Distinct(true).Select(fld.Id).Select(fld.DisplayNm).Where(fld.TenantId == tenantId);
