@@ -26,7 +26,7 @@ namespace Serenity.Template
             base.BeforeSave();
 
             // The user definition is read only to get TenantId for new rows.
-            var User = Context.User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
+            var login = Context.User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
 
             if (IsCreate)
             {
@@ -39,7 +39,7 @@ namespace Serenity.Template
                 Row.UpdateOleh = int.Parse(Context.User.GetIdentifier());
                 // The tenant is set only on create. The update branch below leaves TenantId
                 // untouched.
-                Row.TenantId = User.TenantId;
+                Row.TenantId = login.TenantId;
             }
             if (IsUpdate)
             {

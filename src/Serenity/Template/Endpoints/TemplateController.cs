@@ -34,13 +34,13 @@ namespace Serenity.Template.Endpoints
                 Type = "log"
             };
 
-            var response = new SaveRequest<LogNoteRow>
+            var logRequest = new SaveRequest<LogNoteRow>
             {
                 Entity = log
             };
 
             // The log row shares the request's unit of work with the template save.
-            handlerLog.Create(uow, response);
+            handlerLog.Create(uow, logRequest);
             /*Draf Log Note*/
 
             return result;
@@ -58,13 +58,13 @@ namespace Serenity.Template.Endpoints
                 Type = "log"
             };
 
-            var response = new SaveRequest<LogNoteRow>
+            var logRequest = new SaveRequest<LogNoteRow>
             {
                 Entity = log
             };
 
             // This log entry is written before handler.Update runs.
-            handlerLog.Create(uow, response);
+            handlerLog.Create(uow, logRequest);
             /*Draf Log Note*/
 
             return handler.Update(uow, request);
@@ -82,13 +82,13 @@ namespace Serenity.Template.Endpoints
                 Type = "log"
             };
 
-            var response = new SaveRequest<LogNoteRow>
+            var logRequest = new SaveRequest<LogNoteRow>
             {
                 Entity = log
             };
 
             // The delete log is written while the template row still exists.
-            handlerLog.Create(uow, response);
+            handlerLog.Create(uow, logRequest);
             /*Draf Log Note*/
 
             return handler.Delete(uow, request);
