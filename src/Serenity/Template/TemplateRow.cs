@@ -88,8 +88,8 @@ namespace Serenity.Template
         /// changes it afterwards.
         /// </summary>
         [DisplayName("Dibuat ")]
-        [Serenity.ComponentModel.LookupEditor(typeof(SerenityInduk.Administration.UserRow))]
-        [Serenity.Klien.UserFormatter]
+        [LookupEditor(typeof(UserRow))]
+        [UserFormatter]
         public Int32? BuatOleh
         {
             get => fields.BuatOleh[this];
@@ -100,8 +100,8 @@ namespace Serenity.Template
         /// A user id. It is refreshed from the logged-in user on every create and update.
         /// </summary>
         [DisplayName("Diupdate")]
-        [Serenity.ComponentModel.LookupEditor(typeof(SerenityInduk.Administration.UserRow))]
-        [Serenity.Klien.UserFormatter]
+        [LookupEditor(typeof(UserRow))]
+        [UserFormatter]
         public Int32? UpdateOleh
         {
             get => fields.UpdateOleh[this];

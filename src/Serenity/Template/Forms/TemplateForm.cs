@@ -21,7 +21,7 @@ namespace Serenity.Template.Forms
         public string UserAkses { get; set; }
         public string File { get; set; }
         /// <summary>
-        /// These hidden fields still go to the server, but the save handler overwrites them.
+        /// These hidden fields still go to the server; the save handler sets them on create.
         /// </summary>
         [Hidden]
         public int BuatOleh { get; set; }
