@@ -21,7 +21,7 @@ namespace Serenity.ProfileNotaris {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
         }
 
-        private new Abstractions.IUserRetrieveService UserRetriever { get; }
+        private Abstractions.IUserRetrieveService UserRetriever { get; }
         private static MyRow.RowFields fld { get { return MyRow.Fields; } }
 
         protected override void PrepareQuery(SqlQuery query)

@@ -21,10 +21,7 @@ namespace Serenity.ProfileNotaris {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
         }
 
-        /// <summary>
-        /// Hides the base member, so the filter uses the injected retriever.
-        /// </summary>
-        private new Abstractions.IUserRetrieveService UserRetriever { get; }
+        private Abstractions.IUserRetrieveService UserRetriever { get; }
         private static MyRow.RowFields fld { get { return MyRow.Fields; } }
 
 

@@ -17,10 +17,7 @@ namespace Serenity.ProfileNotaris {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
         }
 
-        /// <summary>
-        /// Hides the base member, so the query uses the injected retriever.
-        /// </summary>
-        private new Abstractions.IUserRetrieveService UserRetriever { get; }
+        private Abstractions.IUserRetrieveService UserRetriever { get; }
         private static MyRow.RowFields fld { get { return MyRow.Fields; } }
 
         protected override void PrepareQuery(SqlQuery query)
