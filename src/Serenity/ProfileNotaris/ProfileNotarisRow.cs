@@ -154,8 +154,8 @@ namespace Serenity.ProfileNotaris
         }
 
         /// <summary>
-        /// Two fields share the Zona Waktu label. TimeZone is free text, and TimeZoneEnm holds the
-        /// enum separately.
+        /// Two fields share the Zona Waktu label. TimeZone holds the IANA name that the save
+        /// handler derives from TimeZoneEnm.
         /// </summary>
         [DisplayName("Zona Waktu"), Size(255)]
         public String TimeZone

@@ -29,8 +29,8 @@ namespace Serenity.ProfileNotaris
             base.BeforeSave();
             var user = User.GetUserDefinition<SerenityInduk.UserDefinition>(UserRetriever);
 
-            // Create and update apply the same rules, so a change to one block has to be made in
-            // the other as well.
+            // Besides the tenant, create and update apply the same rules, so a change to one block
+            // has to be made in the other as well.
             if (IsCreate)
             {
                 Row.TenantId = user.TenantId;
