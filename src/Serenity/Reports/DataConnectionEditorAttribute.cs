@@ -9,12 +9,9 @@ namespace Serenity.Reports
     /// </summary>
     public class DataConnectionEditorAttribute : CustomEditorAttribute
     {
-        /// <summary>
-        /// Keep the Key constant equal to the literal passed to the base constructor.
-        /// </summary>
         public const string Key = "Serenity.Reports.DataConnectionEditor";
         public DataConnectionEditorAttribute()
-            : base("Serenity.Reports.DataConnectionEditor")
+            : base(Key)
         {
         }
     }
