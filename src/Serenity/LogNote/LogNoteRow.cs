@@ -97,7 +97,7 @@ namespace Serenity.LogNote
         /// </summary>
         [DisplayName("User"), Column("userId"),
         ForeignKey(typeof(SerenityInduk.Administration.UserRow), null),
-        Serenity.ComponentModel.LookupEditor(typeof(Serenity.LembarKerja.UserLookup)),
+        LookupEditor(typeof(Serenity.LembarKerja.UserLookup)),
         Serenity.Klien.UserFormatter, QuickFilter]
         public Int32? UserId
         {

@@ -13,7 +13,7 @@ namespace Serenity.Partner.Endpoints
     using SerenityInduk;
 
     [Route("Services/ENotaris/Partner/[action]")]
-    [Serenity.Data.ConnectionKey(typeof(MyRow)), ServiceAuthorize(typeof(MyRow))]
+    [ConnectionKey(typeof(MyRow)), ServiceAuthorize(typeof(MyRow))]
     public class PartnerController : ServiceEndpoint
     {              
         [HttpPost, AuthorizeCreate(typeof(MyRow))]
@@ -70,7 +70,7 @@ namespace Serenity.Partner.Endpoints
             ListRequest request, [FromServices]IPartnerListHandler handler, [FromServices]IExcelExporter exporter)
         {
             var data = List(connection, request, handler).Entities;
-            var bytes = exporter.Export(data, typeof(Serenity.Partner.Columns.PartnerColumns), request.ExportColumns);
+            var bytes = exporter.Export(data, typeof(Columns.PartnerColumns), request.ExportColumns);
             return ExcelContentResult.Create(bytes, "PartnerList_" +
                 DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".xlsx");
         }
