@@ -17,12 +17,12 @@ namespace Serenity.Klien
     /// Deletes a client only when it belongs to the caller's tenant; a row from another tenant is
     /// reported as not found.
     /// </summary>
-    public class KlienDeleteHandler : Serenity.Services.DeleteRequestHandler<Serenity.Klien.KlienRow, Serenity.Services.DeleteRequest, Serenity.Services.DeleteResponse>, IKlienDeleteHandler
+    public class KlienDeleteHandler : DeleteRequestHandler<KlienRow, DeleteRequest, DeleteResponse>, IKlienDeleteHandler
     {
         
-        private Serenity.Abstractions.IUserRetrieveService UserRetriever {get; set;}
+        private IUserRetrieveService UserRetriever {get; set;}
 
-        public KlienDeleteHandler(Serenity.Services.IRequestContext context) : 
+        public KlienDeleteHandler(IRequestContext context) : 
                 base(context)
         {
         }
@@ -31,7 +31,7 @@ namespace Serenity.Klien
         /// Only this constructor sets UserRetriever; a handler built with the context-only one
         /// skips the tenant check in OnBeforeDelete.
         /// </summary>
-        public KlienDeleteHandler(IRequestContext context, Serenity.Abstractions.IUserRetrieveService userRetriever) :
+        public KlienDeleteHandler(IRequestContext context, IUserRetrieveService userRetriever) :
                 base(context)
         {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
@@ -61,13 +61,13 @@ namespace Serenity.Klien
     /// </summary>
     /// <seealso cref="Serenity.Services.ListRequestHandler{Serenity.Klien.KlienRow, Serenity.Services.ListRequest, Serenity.Services.ListResponse{Serenity.Klien.KlienRow}}"/>
     /// <seealso cref="Serenity.Klien.IKlienListHandler"/>
-    public class KlienListHandler : Serenity.Services.ListRequestHandler<Serenity.Klien.KlienRow, Serenity.Services.ListRequest, Serenity.Services.ListResponse<Serenity.Klien.KlienRow>>, IKlienListHandler
+    public class KlienListHandler : ListRequestHandler<KlienRow, ListRequest, ListResponse<KlienRow>>, IKlienListHandler
     {
-        private Serenity.Abstractions.IUserRetrieveService UserRetriever {get; set;}
+        private IUserRetrieveService UserRetriever {get; set;}
 
-        private static Serenity.Klien.KlienRow.RowFields fld { get { return Serenity.Klien.KlienRow.Fields; } }
+        private static KlienRow.RowFields fld { get { return KlienRow.Fields; } }
 
-        public KlienListHandler(IRequestContext context, Serenity.Abstractions.IUserRetrieveService userRetriever) :
+        public KlienListHandler(IRequestContext context, IUserRetrieveService userRetriever) :
                 base(context)
         {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
@@ -88,12 +88,12 @@ namespace Serenity.Klien
 
     }
     
-    public class KlienRetrieveHandler : Serenity.Services.RetrieveRequestHandler<Serenity.Klien.KlienRow, Serenity.Services.RetrieveRequest, Serenity.Services.RetrieveResponse<Serenity.Klien.KlienRow>>, IKlienRetrieveHandler
+    public class KlienRetrieveHandler : RetrieveRequestHandler<KlienRow, RetrieveRequest, RetrieveResponse<KlienRow>>, IKlienRetrieveHandler
     {
-        private Serenity.Abstractions.IUserRetrieveService UserRetriever {get; set;}
-        private static Serenity.Klien.KlienRow.RowFields fld { get { return Serenity.Klien.KlienRow.Fields; } }
+        private IUserRetrieveService UserRetriever {get; set;}
+        private static KlienRow.RowFields fld { get { return KlienRow.Fields; } }
 
-        public KlienRetrieveHandler(IRequestContext context, Serenity.Abstractions.IUserRetrieveService userRetriever) :
+        public KlienRetrieveHandler(IRequestContext context, IUserRetrieveService userRetriever) :
                 base(context)
         {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));
@@ -116,11 +116,11 @@ namespace Serenity.Klien
 
     }
     
-    public class KlienSaveHandler : Serenity.Services.SaveRequestHandler<Serenity.Klien.KlienRow, Serenity.Services.SaveRequest<Serenity.Klien.KlienRow>, Serenity.Services.SaveResponse>, IKlienSaveHandler
+    public class KlienSaveHandler : SaveRequestHandler<KlienRow, SaveRequest<KlienRow>, SaveResponse>, IKlienSaveHandler
     {
-        private Serenity.Abstractions.IUserRetrieveService UserRetriever {get; set;}
+        private IUserRetrieveService UserRetriever {get; set;}
 
-        public KlienSaveHandler(IRequestContext context, Serenity.Abstractions.IUserRetrieveService userRetriever) :
+        public KlienSaveHandler(IRequestContext context, IUserRetrieveService userRetriever) :
                 base(context)
         {
             UserRetriever = userRetriever ?? throw new ArgumentNullException(nameof(userRetriever));

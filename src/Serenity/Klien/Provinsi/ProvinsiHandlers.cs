@@ -18,10 +18,10 @@ namespace Serenity.Klien.Provinsi
     /// The province handlers add no filter or checks of their own; access rests only on the row's
     /// read and modify permissions.
     /// </summary>
-    public class ProvinsiDeleteHandler : Serenity.Services.DeleteRequestHandler<Serenity.Klien.Provinsi.ProvinsiRow, Serenity.Services.DeleteRequest, Serenity.Services.DeleteResponse>, IProvinsiDeleteHandler
+    public class ProvinsiDeleteHandler : DeleteRequestHandler<ProvinsiRow, DeleteRequest, DeleteResponse>, IProvinsiDeleteHandler
     {
         
-        public ProvinsiDeleteHandler(Serenity.Services.IRequestContext context) : 
+        public ProvinsiDeleteHandler(IRequestContext context) : 
                 base(context)
         {
         }
@@ -32,28 +32,28 @@ namespace Serenity.Klien.Provinsi
     /// </summary>
     /// <seealso cref="Serenity.Services.ListRequestHandler{Serenity.Klien.Provinsi.ProvinsiRow, Serenity.Services.ListRequest, Serenity.Services.ListResponse{Serenity.Klien.Provinsi.ProvinsiRow}}"/>
     /// <seealso cref="Serenity.Klien.Provinsi.IProvinsiListHandler"/>
-    public class ProvinsiListHandler : Serenity.Services.ListRequestHandler<Serenity.Klien.Provinsi.ProvinsiRow, Serenity.Services.ListRequest, Serenity.Services.ListResponse<Serenity.Klien.Provinsi.ProvinsiRow>>, IProvinsiListHandler
+    public class ProvinsiListHandler : ListRequestHandler<ProvinsiRow, ListRequest, ListResponse<ProvinsiRow>>, IProvinsiListHandler
     {
         
-        public ProvinsiListHandler(Serenity.Services.IRequestContext context) : 
+        public ProvinsiListHandler(IRequestContext context) : 
                 base(context)
         {
         }
     }
     
-    public class ProvinsiRetrieveHandler : Serenity.Services.RetrieveRequestHandler<Serenity.Klien.Provinsi.ProvinsiRow, Serenity.Services.RetrieveRequest, Serenity.Services.RetrieveResponse<Serenity.Klien.Provinsi.ProvinsiRow>>, IProvinsiRetrieveHandler
+    public class ProvinsiRetrieveHandler : RetrieveRequestHandler<ProvinsiRow, RetrieveRequest, RetrieveResponse<ProvinsiRow>>, IProvinsiRetrieveHandler
     {
         
-        public ProvinsiRetrieveHandler(Serenity.Services.IRequestContext context) : 
+        public ProvinsiRetrieveHandler(IRequestContext context) : 
                 base(context)
         {
         }
     }
     
-    public class ProvinsiSaveHandler : Serenity.Services.SaveRequestHandler<Serenity.Klien.Provinsi.ProvinsiRow, Serenity.Services.SaveRequest<Serenity.Klien.Provinsi.ProvinsiRow>, Serenity.Services.SaveResponse>, IProvinsiSaveHandler
+    public class ProvinsiSaveHandler : SaveRequestHandler<ProvinsiRow, SaveRequest<ProvinsiRow>, SaveResponse>, IProvinsiSaveHandler
     {
         
-        public ProvinsiSaveHandler(Serenity.Services.IRequestContext context) : 
+        public ProvinsiSaveHandler(IRequestContext context) : 
                 base(context)
         {
         }
