@@ -35,13 +35,13 @@ namespace Serenity.Klien
             using (var con = new MySqlConnection(Cfg.KoneksiDefault))
             {
                 con.Open();
-                var cmddenda = new MySqlCommand(strQ, con);
-                cmddenda.Parameters.AddWithValue("@UserId", int.Parse(Context.User.GetIdentifier()));
-                MySqlDataReader rsDenda = cmddenda.ExecuteReader();
+                var command = new MySqlCommand(strQ, con);
+                command.Parameters.AddWithValue("@UserId", int.Parse(Context.User.GetIdentifier()));
+                MySqlDataReader reader = command.ExecuteReader();
                 // The result of Read is not checked. If no user row exists, reading TenantId
                 // throws.
-                rsDenda.Read();
-                int tenantId = int.Parse(rsDenda["TenantId"].ToString());
+                reader.Read();
+                int tenantId = int.Parse(reader["TenantId"].ToString());
                 con.Close();
 
                 // Only Id and DisplayName are selected, as distinct rows, for this tenant.
