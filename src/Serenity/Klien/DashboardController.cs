@@ -30,12 +30,12 @@ namespace Serenity.Klien
             var fld = KlienRow.Fields;
             var fldUser = UserRow.Fields;
             using var conn = sqlConnections.NewFor<UserRow>();
-            // The tenant comes from the signed-in user's row. If no user row matches, isUmum[0]
+            // The tenant comes from the signed-in user's row. If no user row matches, userRows[0]
             // throws.
-            List<UserRow> isUmum = conn.List<UserRow>(fldUser.UserId == int.Parse(User.GetIdentifier()));
+            List<UserRow> userRows = conn.List<UserRow>(fldUser.UserId == int.Parse(User.GetIdentifier()));
             // Every count and list below is filtered by this tenant, so the dashboard only covers
             // this office.
-            int tenantId = int.Parse(isUmum[0].TenantId.ToString());
+            int tenantId = int.Parse(userRows[0].TenantId.ToString());
 
             // A missing or unreadable date gives the current month, like no dates at all.
             if (!DateTime.TryParse(tglMulai, out _) || !DateTime.TryParse(tglBerakhir, out _))
