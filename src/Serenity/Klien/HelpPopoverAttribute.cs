@@ -53,8 +53,7 @@ namespace Serenity.Klien
         {
             // The option value is a JSON string, e.g. content "Isi" gives {"content":"Isi"}.
             var data = new { content = content };
-            string json = JsonConvert.SerializeObject(data);
-            return json;
+            return JsonConvert.SerializeObject(data);
         }
 
         /// <summary>
@@ -71,8 +70,7 @@ namespace Serenity.Klien
                 content = content,
                 title = title
             };
-            string json = JsonConvert.SerializeObject(data);
-            return json;
+            return JsonConvert.SerializeObject(data);
         }
 
         /// <summary>
@@ -98,8 +96,7 @@ namespace Serenity.Klien
                 position = position,
                 html = html
             };
-            string json = JsonConvert.SerializeObject(data);
-            return json;
+            return JsonConvert.SerializeObject(data);
         }
 
     }
