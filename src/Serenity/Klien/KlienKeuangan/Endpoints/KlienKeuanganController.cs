@@ -13,7 +13,7 @@ using Serenity.LogNote;
 namespace Serenity.Klien.KlienKeuangan.Endpoints
 {
     [Route("Services/ENotaris/KlienKeuangan/[action]")]
-    [Serenity.Data.ConnectionKey(typeof(KlienKeuanganRow))]
+    [ConnectionKey(typeof(KlienKeuanganRow))]
     [ServiceAuthorize(typeof(KlienKeuanganRow))]
     public class KlienKeuanganController : ServiceEndpoint
     {
@@ -97,7 +97,7 @@ namespace Serenity.Klien.KlienKeuangan.Endpoints
             [FromServices] IExcelExporter exporter)
         {
             var response = List(connection, request, handler);
-            var bytes = exporter.Export(response.Entities, typeof(Serenity.Klien.KlienKeuangan.Columns.KlienKeuanganColumns), request.ExportColumns);
+            var bytes = exporter.Export(response.Entities, typeof(Columns.KlienKeuanganColumns), request.ExportColumns);
             return ExcelContentResult.Create(bytes, "KlienKeuanganList_" + 
                 DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".xlsx");
         }

@@ -13,8 +13,8 @@ using Serenity.LogNote;
 namespace Serenity.Klien.KlienPerusahaan.Endpoints
 {
     [Route("Services/ENotaris/KlienPerusahaan/[action]")]
-    [Data.ConnectionKey(typeof(MyRow))]
-    [ServiceAuthorize(typeof(Serenity.Klien.KlienPerusahaan.KlienPerusahaanRow))]
+    [ConnectionKey(typeof(MyRow))]
+    [ServiceAuthorize(typeof(MyRow))]
     public class KlienPerusahaanController : ServiceEndpoint
     {
         [HttpPost, AuthorizeCreate(typeof(MyRow))]
@@ -88,7 +88,7 @@ namespace Serenity.Klien.KlienPerusahaan.Endpoints
         {
             var response = List(connection, request, handler);
 
-            var bytes = exporter.Export(response.Entities, typeof(Serenity.Klien.KlienPerusahaan.Columns.KlienPerusahaanColumns), request.ExportColumns);
+            var bytes = exporter.Export(response.Entities, typeof(Columns.KlienPerusahaanColumns), request.ExportColumns);
             return ExcelContentResult.Create(bytes, "KlienPerusahaanList_" +
                 DateTime.Now.ToString("yyyyMMdd_HHmmss", System.Globalization.CultureInfo.InvariantCulture) + ".xlsx");
         }
