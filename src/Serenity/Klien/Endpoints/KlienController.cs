@@ -24,17 +24,17 @@ namespace Serenity.Klien.Endpoints
         {
             // The log is written after the create because it needs the new EntityId; both use the
             // same unit of work.
-            var rlt = handler.Create(uow, request);
+            var response = handler.Create(uow, request);
             var logSaveRequest = new SaveRequest<Serenity.LogNote.LogNoteRow>();
             logSaveRequest.Entity = new Serenity.LogNote.LogNoteRow(){
                 NmMenu      = "Pelanggan",
-                IdModul     = int.Parse(rlt.EntityId.ToString()),
+                IdModul     = int.Parse(response.EntityId.ToString()),
                 Aktivitas   = "Tambah Pelanggan",
                 Comment     = "Berhasil Menambahkan Pelanggan",
                 Type        = "log"
             };
             handlerLog.Create(uow, logSaveRequest);
-            return rlt;
+            return response;
         }
         
         [HttpPost, AuthorizeUpdate(typeof(Serenity.Klien.KlienRow))]
