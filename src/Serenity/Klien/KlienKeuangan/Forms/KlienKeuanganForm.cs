@@ -13,7 +13,7 @@ namespace Serenity.Klien.KlienKeuangan.Forms
         public String NamaLk { get; set; }
         public String Cabang { get; set; }
 
-        [HelpPopover("Nomor Perjanjian Kerja Sama dengan pihak Bank", null, "hover", null, "caption", false)]
+        [HelpPopover("Nomor Perjanjian Kerja Sama dengan pihak Bank", null, HelpPopoverTypes.Trigger.Hover, null, HelpPopoverTypes.Position.Caption, false)]
         public String NomorPks { get; set; }
        
         [CustomDatePickerEditor]
