@@ -38,7 +38,7 @@ public sealed class JenisDokumenRow : Row<JenisDokumenRow.RowFields>, IIdRow, IN
     }
 
 
-    [DisplayName("Dibuat "), LookupEditor(typeof(Serenity.LembarKerja.UserLookup))]
+    [DisplayName("Dibuat "), LookupEditor(typeof(UserLookup))]
     public Int32? BuatOleh
     {
         get => fields.BuatOleh[this];
