@@ -125,13 +125,6 @@ namespace Serenity.ComponentModel
             Descending = descending;
         }
 
-        /// <summary>Same as (sortOrder, descending), for callers that name the flag isDescending;
-        /// the unused optional parameter only keeps the two signatures distinct.</summary>
-        public SortOrderAttribute(int sortOrder, bool isDescending, int unused = 0)
-            : this(sortOrder, isDescending)
-        {
-        }
-
         public int SortOrder { get; }
         public bool Descending { get; }
     }

@@ -8,7 +8,7 @@ namespace Serenity.Klien.Columns
     [BasedOnRow(typeof(KlienRow), CheckNames = true)]
     public class KlienColumns
     {
-        [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight(), HeaderCssClass("text-end"), Width(50), Hidden(), SortOrder(1, isDescending: true)]
+        [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight(), HeaderCssClass("text-end"), Width(50), Hidden(), SortOrder(1, descending: true)]
         public Int32 Id { get; set; }
         [EditLink, Width(350)]
         public String DisplayName { get; set; }

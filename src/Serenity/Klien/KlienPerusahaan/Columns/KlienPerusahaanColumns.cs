@@ -9,7 +9,7 @@ namespace Serenity.Klien.KlienPerusahaan.Columns
     public class KlienPerusahaanColumns
     {
 
-        [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight(), HeaderCssClass("text-end"), Width(50), Hidden(), SortOrder(1, isDescending: true)]
+        [EditLink, DisplayName("Db.Shared.RecordId"), AlignRight(), HeaderCssClass("text-end"), Width(50), Hidden(), SortOrder(1, descending: true)]
         public Int32 Id { get; set; }
         [EditLink]
         public String NmLembaga { get; set; }
