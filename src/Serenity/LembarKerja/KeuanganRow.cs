@@ -64,7 +64,7 @@ namespace Serenity.LembarKerja
         /// Uraian is the INameRow display text, so lookups and the instance name show this column;
         /// it is also one of the quick-search columns.
         /// </summary>
-        [DisplayName("Uraian"), Size(255), NotNull, QuickSearch, NamePropertyAttribute, LookupInclude]
+        [DisplayName("Uraian"), Size(255), NotNull, QuickSearch, NameProperty, LookupInclude]
         public String Uraian
         {
             get { return fields.Uraian[this]; }

@@ -23,7 +23,7 @@ namespace Serenity.LembarKerja
             set { fields.Id[this] = value; }
         }
 
-        [DisplayName("Layanan"), Size(100), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Layanan"), Size(100), QuickSearch, NameProperty]
         public String Layanan
         {
             get { return fields.Layanan[this]; }

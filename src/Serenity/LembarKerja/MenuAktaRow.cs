@@ -97,7 +97,7 @@ namespace Serenity.LembarKerja
         /// price text as the deed's display name; it is kept as a string of up to 100 characters,
         /// not as a number.
         /// </summary>
-        [DisplayName("Hrg Akta"), Size(100), QuickSearch, NamePropertyAttribute, LookupInclude, CurrencyFormatter1]
+        [DisplayName("Hrg Akta"), Size(100), QuickSearch, NameProperty, LookupInclude, CurrencyFormatter1]
         public string HrgAkta
         {
             get => fields.HrgAkta[this];

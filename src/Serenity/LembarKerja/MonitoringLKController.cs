@@ -7,7 +7,7 @@ using SerenityInduk.Membership.Pages;
 namespace Serenity.LembarKerja
 {
     [PageAuthorize(typeof(MyRow))]
-    [LoginLimitAttribute]
+    [LoginLimit]
     public class MonitoringLKController : Controller
     {
         [Route("ENotaris/MonitoringLembarKerja")]

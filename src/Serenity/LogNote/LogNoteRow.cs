@@ -38,7 +38,7 @@ namespace Serenity.LogNote
         /// <summary>
         /// NmMenu is the name property, so lookups and dialog titles show the menu name.
         /// </summary>
-        [DisplayName("Nama Menu"), Column("nmMenu"), Size(255), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Nama Menu"), Column("nmMenu"), Size(255), QuickSearch, NameProperty]
         public String NmMenu
         {
             get { return fields.NmMenu[this]; }

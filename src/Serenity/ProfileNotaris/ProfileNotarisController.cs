@@ -15,8 +15,8 @@ namespace Serenity.ProfileNotaris
     /// <summary>
     /// Page access follows the row's read permission, ProfileNotaris:View.
     /// </summary>
-    [PageAuthorizeAttribute(typeof(MyRow))]
-    [LoginLimitAttribute()]
+    [PageAuthorize(typeof(MyRow))]
+    [LoginLimit]
     public class ProfileNotarisController : Controller
     {
         [Route("ENotaris/SettingNotaris")]

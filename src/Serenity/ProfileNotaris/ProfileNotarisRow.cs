@@ -36,7 +36,7 @@ namespace Serenity.ProfileNotaris
         /// <summary>
         /// This is the row's display name. It is matched by quick search and sent in the lookup.
         /// </summary>
-        [DisplayName("Nama Notaris"), Size(255), QuickSearch, NamePropertyAttribute, LookupInclude]
+        [DisplayName("Nama Notaris"), Size(255), QuickSearch, NameProperty, LookupInclude]
         public String NamaNotaris
         {
             get { return fields.NamaNotaris[this]; }

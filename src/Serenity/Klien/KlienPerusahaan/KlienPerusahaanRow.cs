@@ -33,7 +33,7 @@ namespace Serenity.Klien.KlienPerusahaan
             set { fields.JenisLembaga[this] = (int?)value; }
         }
 
-        [DisplayName("Lembaga"), Size(100), NotNull, QuickSearch, NamePropertyAttribute]
+        [DisplayName("Lembaga"), Size(100), NotNull, QuickSearch, NameProperty]
         public String NmLembaga
         {
             get { return fields.NmLembaga[this]; }

@@ -31,7 +31,7 @@ namespace Serenity.LembarKerja.JenisSkn
         /// <summary>
         /// The display name used in lookups and quick search. Values are limited to 100 characters.
         /// </summary>
-        [DisplayName("Nama Surat Keluar"), Size(100), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Nama Surat Keluar"), Size(100), QuickSearch, NameProperty]
         public String NmSkn
         {
             get { return fields.NmSkn[this]; }

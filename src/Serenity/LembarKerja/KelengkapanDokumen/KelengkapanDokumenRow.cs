@@ -30,7 +30,7 @@ namespace Serenity.LembarKerja.KelengkapanDokumen
         /// <summary>
         /// Dokumen is the display name and the quick-search field.
         /// </summary>
-        [DisplayName("Dokumen"), Size(100), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Dokumen"), Size(100), QuickSearch, NameProperty]
         public String Dokumen
         {
             get { return fields.Dokumen[this]; }

@@ -131,7 +131,7 @@ namespace Serenity.LembarKerja.MenuPajak
         /// This is the row's name field, so it is the text shown in lookups and the field that
         /// quick search filters on. Size(50) limits what can be saved.
         /// </summary>
-        [DisplayName("Progress"), Size(50), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Progress"), Size(50), QuickSearch, NameProperty]
         public String Progress
         {
             get { return fields.Progress[this]; }

@@ -89,12 +89,12 @@ namespace Serenity.LembarKerja.MenuProses
         }
 
         /// <summary>
-        /// The NamePropertyAttribute sits on the fee, not on the process type. The fee string is
+        /// The NameProperty sits on the fee, not on the process type. The fee string is
         /// therefore what lookups, INameRow and quick search show as the row's name. It is a string
         /// of at most 100 characters, so amounts are not numeric. Sums or comparisons on it must
         /// parse the text first, and the database will not reject a value that is not a number.
         /// </summary>
-        [DisplayName("Biaya "), Size(100), NotNull, QuickSearch, NamePropertyAttribute, CurrencyFormatter1, LookupInclude]
+        [DisplayName("Biaya "), Size(100), NotNull, QuickSearch, NameProperty, CurrencyFormatter1, LookupInclude]
         public String HargaProses
         {
             get { return fields.HargaProses[this]; }

@@ -61,11 +61,11 @@ namespace Serenity.LembarKerja.MenuSuratKeluar
         }
 
         /// <summary>
-        /// NamePropertyAttribute makes NmSurat the INameRow display name used by lookups and
+        /// NameProperty makes NmSurat the INameRow display name used by lookups and
         /// titles. QuickSearch makes the grid search box filter on it. Size(100) is the length
         /// limit the form and validation enforce.
         /// </summary>
-        [DisplayName("Nama Surat"), NotNull, Size(100), QuickSearch, NamePropertyAttribute]
+        [DisplayName("Nama Surat"), NotNull, Size(100), QuickSearch, NameProperty]
         public String NmSurat
         {
             get { return fields.NmSurat[this]; }

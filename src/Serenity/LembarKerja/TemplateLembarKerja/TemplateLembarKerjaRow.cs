@@ -24,7 +24,7 @@ namespace Serenity.LembarKerja.TemplateLembarKerja
             set { fields.Id[this] = value; }
         }
 
-        [DisplayName("Nama Template"), NotNull, NamePropertyAttribute]
+        [DisplayName("Nama Template"), NotNull, NameProperty]
         public String NamaTemplate
         {
             get { return fields.NamaTemplate[this]; }

@@ -13,7 +13,7 @@ namespace Serenity.LembarKerja.JenisPajak.Columns
         /// <summary>
         /// Id is hidden, so the name column is the visible edit link.
         /// </summary>
-        [EditLink, DisplayName("Db.Shared.RecordId"), HeaderCssClass("text-end"), AlignRight, HiddenAttribute]
+        [EditLink, DisplayName("Db.Shared.RecordId"), HeaderCssClass("text-end"), AlignRight, Hidden]
         public Int32 Id { get; set; }
         [EditLink, Width(500)]
         public String NmPajak { get; set; }

@@ -15,7 +15,7 @@ namespace Serenity.LembarKerja.JenisProses.Columns
         /// Id stays an edit link but is hidden, so NmProses is the visible link that opens the
         /// record.
         /// </summary>
-        [EditLink, DisplayName("Db.Shared.RecordId"), HeaderCssClass("text-end"), AlignRight, HiddenAttribute]
+        [EditLink, DisplayName("Db.Shared.RecordId"), HeaderCssClass("text-end"), AlignRight, Hidden]
         public Int32 Id { get; set; }
         [EditLink, Width(500)]
         public String NmProses { get; set; }
