@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using Serenity.Abstractions;
 using Serenity.Data;
+using Serenity.Web.Modules.eNotaris.JenisKlienEnum;
 using SerenityInduk.Administration;
 using SerenityInduk.Membership.Pages;
 using System;
@@ -61,9 +62,9 @@ namespace Serenity.Klien
                             DateTime last = first.AddMonths(1).AddSeconds(-1);
 
                             dashboardModel.TotalKlien = c.Count<KlienRow>(fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
-                            dashboardModel.KlienBank = c.Count<KlienRow>(fld.JenisKlien == 1 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
-                            dashboardModel.KlienPerusahaan = c.Count<KlienRow>(fld.JenisKlien == 2 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
-                            dashboardModel.KlienPribadi = c.Count<KlienRow>(fld.JenisKlien == 0 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
+                            dashboardModel.KlienBank = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.BankLeasing & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
+                            dashboardModel.KlienPerusahaan = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.Perusahaan & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
+                            dashboardModel.KlienPribadi = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.Pribadi & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId);
                             // This is the sum of the three type counts. It can be lower than
                             // TotalKlien when rows hold a JenisKlien value other than 0, 1 or 2.
                             dashboardModel.TotalKategori = dashboardModel.KlienBank + dashboardModel.KlienPerusahaan + dashboardModel.KlienPribadi;
@@ -72,21 +73,21 @@ namespace Serenity.Klien
                             dashboardModel.arrKlienTerbaru = c.List<KlienRow>(fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId).OrderByDescending(l => l.TglBuat).Take(5).ToList();
                             // No ordering is applied, so these five are simply the first ones the
                             // query returns.
-                            dashboardModel.arrKlienBank = c.List<KlienRow>(fld.JenisKlien == 1 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId).Take(5).ToList();
-                            dashboardModel.arrKlienPerusahaan = c.List<KlienRow>(fld.JenisKlien == 2 & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId).Take(5).ToList();
+                            dashboardModel.arrKlienBank = c.List<KlienRow>(fld.JenisKlien == JenisKlienEnum.BankLeasing & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId).Take(5).ToList();
+                            dashboardModel.arrKlienPerusahaan = c.List<KlienRow>(fld.JenisKlien == JenisKlienEnum.Perusahaan & fld.TglBuat >= first & fld.TglBuat <= last & fld.TenantId == tenantId).Take(5).ToList();
                         }
                         else
                         {
                             // The end bound is moved one day later so rows from the chosen last
                             // day are counted. An end of the 10th becomes 00:00 on the 11th.
                             dashboardModel.TotalKlien = c.Count<KlienRow>(fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
-                            dashboardModel.KlienBank = c.Count<KlienRow>(fld.JenisKlien == 1 & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
-                            dashboardModel.KlienPerusahaan = c.Count<KlienRow>(fld.JenisKlien == 2 & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
-                            dashboardModel.KlienPribadi = c.Count<KlienRow>(fld.JenisKlien == 0 & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
+                            dashboardModel.KlienBank = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.BankLeasing & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
+                            dashboardModel.KlienPerusahaan = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.Perusahaan & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
+                            dashboardModel.KlienPribadi = c.Count<KlienRow>(fld.JenisKlien == JenisKlienEnum.Pribadi & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId);
                             dashboardModel.TotalKategori = dashboardModel.KlienBank + dashboardModel.KlienPerusahaan + dashboardModel.KlienPribadi;
                             dashboardModel.arrKlienTerbaru = c.List<KlienRow>(fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId).OrderByDescending(l => l.TglBuat).Take(5).ToList();
-                            dashboardModel.arrKlienBank = c.List<KlienRow>(fld.JenisKlien == 1 & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId).Take(5).ToList();
-                            dashboardModel.arrKlienPerusahaan = c.List<KlienRow>(fld.JenisKlien == 2 & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId).Take(5).ToList();
+                            dashboardModel.arrKlienBank = c.List<KlienRow>(fld.JenisKlien == JenisKlienEnum.BankLeasing & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId).Take(5).ToList();
+                            dashboardModel.arrKlienPerusahaan = c.List<KlienRow>(fld.JenisKlien == JenisKlienEnum.Perusahaan & fld.TglBuat >= DateTime.Parse(tglMulai) & fld.TglBuat <= DateTime.Parse(tglBerakhir).AddDays(1) & fld.TenantId == tenantId).Take(5).ToList();
                         }
                     }
 

@@ -3,6 +3,7 @@ using Serenity.Abstractions;
 using Serenity.Data;
 using Serenity.Klien;
 using Serenity.LogNote;
+using Serenity.Web.Modules.eNotaris.StatusLKEnum;
 using SerenityInduk.Membership.Pages;
 using System;
 using System.Collections.Generic;
@@ -83,24 +84,24 @@ namespace Serenity.LembarKerja
                          // cancelled. TotalOrder ignores status, so it also counts any other
                          // codes.
                          StatusModel.OrderAktif = connection.Count<LembarKerjaRow>((
-                                 ((lk.Status == 2) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
+                                 ((lk.Status == StatusLKEnum.Aktif) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          StatusModel.OrderSelesai = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 3) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Selesai) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          StatusModel.TotalOrder = connection.Count<LembarKerjaRow>((
                              ((lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          StatusModel.OrderMenunggu = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 1) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Menunggu) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          StatusModel.OrderBatal = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 4) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Batal) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          StatusModel.OrderDraft = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 0) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Draft) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)));
                          // Only five rows are kept for display. The query still loads every
                          // matching row before Take(5).
                          StatusModel.arrLembarKerjaAktif = connection.List<LembarKerjaRow>((
-                             ((lk.Status == 2) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
+                             ((lk.Status == StatusLKEnum.Aktif) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
                          StatusModel.arrLembarKerjaMenunggu = connection.List<LembarKerjaRow>((
-                             ((lk.Status == 1) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
+                             ((lk.Status == StatusLKEnum.Menunggu) && (lk.TglOrder >= tglFrom) && (lk.TglOrder <= tglTo)) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
 
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaMenunggu)
@@ -120,22 +121,22 @@ namespace Serenity.LembarKerja
                          // The end date is moved one day later. This lets orders timed during the
                          // chosen last day still fall inside the <= bound.
                          StatusModel.OrderAktif = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 2) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Aktif) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.OrderSelesai = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 3) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Selesai) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.TotalOrder = connection.Count<LembarKerjaRow>((
                              ((lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.OrderMenunggu = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 1) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Menunggu) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.OrderBatal = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 4) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Batal) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.OrderDraft = connection.Count<LembarKerjaRow>((
-                             ((lk.Status == 0) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
+                             ((lk.Status == StatusLKEnum.Draft) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)));
                          StatusModel.arrLembarKerjaAktif = connection.List<LembarKerjaRow>((
-                             ((lk.Status == 2) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
+                             ((lk.Status == StatusLKEnum.Aktif) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
                          StatusModel.arrLembarKerjaMenunggu = connection.List<LembarKerjaRow>((
-                             ((lk.Status == 1) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
+                             ((lk.Status == StatusLKEnum.Menunggu) && (lk.TglOrder >= DateTime.Parse(tglMulai)) && (lk.TglOrder <= DateTime.Parse(tglBerakhir).AddDays(1))) && (lk.TenantId == tenantId)))
                              .Take(5).ToList();
 
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaMenunggu)
