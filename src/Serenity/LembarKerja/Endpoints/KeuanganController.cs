@@ -24,7 +24,7 @@ namespace Serenity.LembarKerja.Endpoints
             var result = handler.Create(uow, request);
 
             SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-            LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+            LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
             string aktivitas = "";
             // A Dk value outside these three cases leaves aktivitas empty, so the log text becomes
@@ -37,15 +37,15 @@ namespace Serenity.LembarKerja.Endpoints
                 aktivitas = "Penghapusan Piutang";
             }
 
-            LogNoteRow.NmMenu = "Keuangan";
+            logNote.NmMenu = "Keuangan";
             // int.Parse throws if the key is not an integer, and that exception is raised after
             // the entry was already created in the same unit of work.
-            LogNoteRow.IdModul = int.Parse(result.EntityId.ToString());
-            LogNoteRow.Aktivitas = "Tambah " + aktivitas;
-            LogNoteRow.Comment = "Berhasil Menambahkan " + aktivitas;
-            LogNoteRow.Type = "log";
+            logNote.IdModul = int.Parse(result.EntityId.ToString());
+            logNote.Aktivitas = "Tambah " + aktivitas;
+            logNote.Comment = "Berhasil Menambahkan " + aktivitas;
+            logNote.Type = "log";
 
-            saveRequestLog.Entity = LogNoteRow;
+            saveRequestLog.Entity = logNote;
             // The log row goes through the same unit of work as the entry, so both commit or roll
             // back together.
             handlerLog.Create(uow, saveRequestLog);
@@ -61,7 +61,7 @@ namespace Serenity.LembarKerja.Endpoints
             // Here the log is written before handler.Update runs, so a failing update only leaves
             // no log if the unit of work rolls back.
             SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-            LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+            LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
             string aktivitas = "";
             // The label comes from the Dk sent in the request, not from the stored row, so it
@@ -74,15 +74,15 @@ namespace Serenity.LembarKerja.Endpoints
                 aktivitas = "Penghapusan Piutang";
             }
 
-            LogNoteRow.NmMenu = "Keuangan";
+            logNote.NmMenu = "Keuangan";
             // The log uses request.EntityId, which must be present and numeric or int.Parse throws
             // before anything is saved.
-            LogNoteRow.IdModul = int.Parse(request.EntityId.ToString());
-            LogNoteRow.Aktivitas = "Edit " + aktivitas;
-            LogNoteRow.Comment = "Berhasil Mengedit " + aktivitas;
-            LogNoteRow.Type = "log";
+            logNote.IdModul = int.Parse(request.EntityId.ToString());
+            logNote.Aktivitas = "Edit " + aktivitas;
+            logNote.Comment = "Berhasil Mengedit " + aktivitas;
+            logNote.Type = "log";
 
-            saveRequestLog.Entity = LogNoteRow;
+            saveRequestLog.Entity = logNote;
             handlerLog.Create(uow, saveRequestLog);
 
             return handler.Update(uow, request);
@@ -112,7 +112,7 @@ namespace Serenity.LembarKerja.Endpoints
                 conDef.Close();
 
                 SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-                LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+                LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
                 string aktivitas = "";
                 // The stored Dk is an int, so it is compared against the enum values cast to int.
@@ -124,13 +124,13 @@ namespace Serenity.LembarKerja.Endpoints
                     aktivitas = "Penghapusan Piutang";
                 }
 
-                LogNoteRow.NmMenu = "Keuangan";
-                LogNoteRow.IdModul = int.Parse(request.EntityId.ToString());
-                LogNoteRow.Aktivitas = "Hapus " + aktivitas;
-                LogNoteRow.Comment = "Berhasil Menghapus " + aktivitas;
-                LogNoteRow.Type = "log";
+                logNote.NmMenu = "Keuangan";
+                logNote.IdModul = int.Parse(request.EntityId.ToString());
+                logNote.Aktivitas = "Hapus " + aktivitas;
+                logNote.Comment = "Berhasil Menghapus " + aktivitas;
+                logNote.Type = "log";
 
-                saveRequestLog.Entity = LogNoteRow;
+                saveRequestLog.Entity = logNote;
                 handlerLog.Create(uow, saveRequestLog);
                 
                 // The delete runs after the log row is added in the same unit of work.

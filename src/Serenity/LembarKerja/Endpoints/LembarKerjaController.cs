@@ -25,17 +25,17 @@ namespace Serenity.LembarKerja.Endpoints
             var result = handler.Create(uow, request);
 
             SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-            LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+            LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
-            LogNoteRow.NmMenu = "Lembar Kerja";
+            logNote.NmMenu = "Lembar Kerja";
             // int.Parse throws for a non-integer key, and that happens after the create ran inside
             // the unit of work.
-            LogNoteRow.IdModul = int.Parse(result.EntityId.ToString());
-            LogNoteRow.Aktivitas = "Tambah Lembar Kerja";
-            LogNoteRow.Comment = "Berhasil Menambahkan Lembar Kerja";
-            LogNoteRow.Type = "log";
+            logNote.IdModul = int.Parse(result.EntityId.ToString());
+            logNote.Aktivitas = "Tambah Lembar Kerja";
+            logNote.Comment = "Berhasil Menambahkan Lembar Kerja";
+            logNote.Type = "log";
 
-            saveRequestLog.Entity = LogNoteRow;
+            saveRequestLog.Entity = logNote;
             handlerLog.Create(uow, saveRequestLog);
 
             return result;
@@ -47,17 +47,17 @@ namespace Serenity.LembarKerja.Endpoints
         {
 
             SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-            LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+            LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
-            LogNoteRow.NmMenu = "Lembar Kerja";
+            logNote.NmMenu = "Lembar Kerja";
             // The log is added before the update; both share the unit of work, so a later failure
             // can roll both back.
-            LogNoteRow.IdModul = int.Parse(request.EntityId.ToString());
-            LogNoteRow.Aktivitas = "Edit Lembar Kerja";
-            LogNoteRow.Comment = "Berhasil Mengedit Lembar Kerja";
-            LogNoteRow.Type = "log";
+            logNote.IdModul = int.Parse(request.EntityId.ToString());
+            logNote.Aktivitas = "Edit Lembar Kerja";
+            logNote.Comment = "Berhasil Mengedit Lembar Kerja";
+            logNote.Type = "log";
 
-            saveRequestLog.Entity = LogNoteRow;
+            saveRequestLog.Entity = logNote;
             handlerLog.Create(uow, saveRequestLog);
 
             return handler.Update(uow, request);
@@ -69,16 +69,16 @@ namespace Serenity.LembarKerja.Endpoints
         {
 
             SaveRequest<LogNote.LogNoteRow> saveRequestLog = new SaveRequest<LogNote.LogNoteRow> { };
-            LogNote.LogNoteRow LogNoteRow = new LogNote.LogNoteRow { };
+            LogNote.LogNoteRow logNote = new LogNote.LogNoteRow { };
 
-            LogNoteRow.NmMenu = "Lembar Kerja";
+            logNote.NmMenu = "Lembar Kerja";
             // request.EntityId must be numeric, or the delete fails before the handler runs.
-            LogNoteRow.IdModul = int.Parse(request.EntityId.ToString());
-            LogNoteRow.Aktivitas = "Hapus Lembar Kerja";
-            LogNoteRow.Comment = "Berhasil Menghapus Lembar Kerja";
-            LogNoteRow.Type = "log";
+            logNote.IdModul = int.Parse(request.EntityId.ToString());
+            logNote.Aktivitas = "Hapus Lembar Kerja";
+            logNote.Comment = "Berhasil Menghapus Lembar Kerja";
+            logNote.Type = "log";
 
-            saveRequestLog.Entity = LogNoteRow;
+            saveRequestLog.Entity = logNote;
             handlerLog.Create(uow, saveRequestLog);
 
             return handler.Delete(uow, request);
