@@ -80,6 +80,7 @@ public class FinanceTests(AppFactory app)
         Assert.Equal("Rp. 3.000.000.000", (await Cards("/Keuangan/Dashboard/Index?tglMulai=2023-01-01&tglBerakhir=2023-01-31"))[0]);
         Assert.Equal(new[] { "Rp. 2.000.000", "1 transaksi", "Rp. 500.000", "1 transaksi", "Rp. 0", "0 transaksi",
             "Rp. 1.500.000", "2 transaksi" }, await Cards("/Keuangan/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
+        Assert.Contains("Rp. 500.000</td>", await client.GetStringAsync("/Keuangan/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
     }
 
     [Theory]

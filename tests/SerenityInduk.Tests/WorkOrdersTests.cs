@@ -120,6 +120,6 @@ public class WorkOrdersTests(AppFactory app)
         Assert.Contains("Catatan 11", notes);
         Assert.DoesNotContain("Catatan 1<", notes);
         Assert.Equal(new[] { "2", "0", "0", "1", "0", "1" }, await Cards("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
-        Assert.Contains("Rp. 2.500.000", await client.GetStringAsync("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
+        Assert.Contains("Rp. 2.500.000</td>", await client.GetStringAsync("/LembarKerja/Dashboard/Index?tglMulai=2024-03-01&tglBerakhir=2024-03-31"));
     }
 }

@@ -109,11 +109,11 @@ namespace Serenity.LembarKerja
                              // Piutang is replaced in place with display text; an empty one shows
                              // as 0. The id-ID culture groups thousands with dots and uses a comma
                              // as the decimal mark, so whole amounts drop their ",00".
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaAktif)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                      }
                      else
@@ -141,11 +141,11 @@ namespace Serenity.LembarKerja
 
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaMenunggu)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                          foreach (LembarKerjaRow LembarKerja in StatusModel.arrLembarKerjaAktif)
                          {
-                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
+                             LembarKerja.Piutang = string.Format(System.Globalization.CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", decimal.Parse(LembarKerja.Piutang ?? "0", System.Globalization.CultureInfo.InvariantCulture)).Replace(",00", "");
                          }
                      }
                  }

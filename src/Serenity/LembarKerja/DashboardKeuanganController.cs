@@ -126,7 +126,7 @@ namespace Serenity.LembarKerja
                                 // Overwrites Jmlh with display text, e.g. 1500000 becomes "Rp.
                                 // 1.500.000,00" in id-id and the Replace turns it into "Rp.
                                 // 1.500.000". These rows must not be summed or saved after this.
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrBayarBaru = list;
 
@@ -135,7 +135,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list2)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrTagihanBaru = list2;                            
                         }
@@ -175,7 +175,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrBayarBaru = list;
 
@@ -184,7 +184,7 @@ namespace Serenity.LembarKerja
 
                             foreach (var orow in list2)
                             {
-                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N}", long.Parse(orow.Jmlh)).Replace(",00", "");
+                                orow.Jmlh = String.Format(CultureInfo.CreateSpecificCulture("id-id"), "Rp. {0:N2}", long.Parse(orow.Jmlh)).Replace(",00", "");
                             }
                             m.arrTagihanBaru = list2;
                         }                        
